@@ -1,0 +1,63 @@
+using UnityEngine;
+
+public class HelikoMotorTork : MonoBehaviour
+{
+	public GameObject HelikopterModel,MotorKontrolDugmesi;
+
+	public TextMesh InfoYazi;
+	public Camera HelikopterKamera;
+	
+	public AudioClip DugmeSesiMerdane;
+	public RaycastHit hit;public bool is3d;
+	// 3d-----------------------------------------------------
+	public void Update()
+	{
+		if (is3d==true)
+		{
+			if (!KameraKontrol.DokunmaKilidi)
+			{
+				Ray ray = HelikopterKamera.ScreenPointToRay (Input.mousePosition);
+				if (Physics.Raycast (ray,out hit) && Input.GetMouseButtonDown(0) &&
+					Time.timeScale!=0 && HelikopterSistem.OyunOyna==true
+	    			&& hit.collider.name=="TorkMotoru" && HelikopterSistem.MainEnginePower==true)
+				{
+					if (!HelikopterSistem.TorqueEnginePower)
+					{			
+						HelikopterSistem.TorqueEnginePower=true;
+						
+						float DegerX=22.8f;var GecX=MotorKontrolDugmesi.transform.localEulerAngles;
+						GecX.x=DegerX;MotorKontrolDugmesi.transform.localEulerAngles=GecX;
+						float DegerY=-104.1f;var GecY=MotorKontrolDugmesi.transform.localEulerAngles;
+						GecY.y=DegerY;MotorKontrolDugmesi.transform.localEulerAngles=GecY;
+						float DegerZ=17.36f;var GecZ=MotorKontrolDugmesi.transform.localEulerAngles;
+						GecZ.z=DegerZ;MotorKontrolDugmesi.transform.localEulerAngles=GecZ;
+						
+						SesDugmeSesiMerdane();
+						
+						if (AnaMenu.WLanguage=="Turkce")InfoYazi.text="Anti Tork:\nDevrede"; else InfoYazi.text="Anti Torque:\nActivated";
+					}
+					
+					else{
+						
+						HelikopterSistem.TorqueEnginePower=false;
+						
+						int DegerX=0;var GecX=MotorKontrolDugmesi.transform.localEulerAngles;
+						GecX.x=DegerX;MotorKontrolDugmesi.transform.localEulerAngles=GecX;
+						int DegerY=0;var GecY=MotorKontrolDugmesi.transform.localEulerAngles;
+						GecY.y=DegerY;MotorKontrolDugmesi.transform.localEulerAngles=GecY;
+						int DegerZ=0;var GecZ=MotorKontrolDugmesi.transform.localEulerAngles;
+						GecZ.z=DegerZ;MotorKontrolDugmesi.transform.localEulerAngles=GecZ;
+						
+						SesDugmeSesiMerdane();
+						
+						if (AnaMenu.WLanguage=="Turkce")InfoYazi.text="Anti Tork:\nKapatildi"; else InfoYazi.text="Anti Torque:\nStopped";
+					}
+				}
+			}
+		}
+	}
+	// 3d------------------------------------------------------
+	public void SesDugmeSesiMerdane(){audio.PlayOneShot(DugmeSesiMerdane);}
+	
+	public void Main(){}
+}
