@@ -103,7 +103,7 @@ namespace UnityEngine
         {
             double d = Math.Round(rad * 180 / Math.PI, 3) % 360;
             if (d < 0) d += 360;
-            return d >= 360 ? 0 : (float)d;
+            return d >= 360 ? 0 : (float)(d + 0.0);
         }
 
         public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion(
