@@ -12,6 +12,8 @@ public class F787_GP : MonoBehaviour
   {
     IlkCalismami = PlayerPrefs.GetString ("F787_FirstStart", "Evet");
     GameCenterBaglansinmi = PlayerPrefs.GetString ("F787_GameCenter", "Evet");
+    if (GameCenterBaglansinmi == "Evet")
+      Social.localUser.Authenticate (basarili => {});
   }
 
   void OnMouseDown ()
@@ -19,8 +21,10 @@ public class F787_GP : MonoBehaviour
     switch (NesneKimligi)
     {
       case "SkorTablosu":
+        Social.ShowLeaderboardUI ();
         break;
       case "KupalarTablosu":
+        Social.ShowAchievementsUI ();
         break;
     }
   }//OnMouseDown
@@ -42,6 +46,7 @@ public class F787_GP : MonoBehaviour
 
   private void Forklift_KilidiAc ()
   {
+    Social.ReportProgress ("F787_Forklift", 100.0, basarili => {});
   }
   private void Helikopter_KilidiAc ()
   {

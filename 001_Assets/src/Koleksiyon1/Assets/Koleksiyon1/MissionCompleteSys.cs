@@ -16,7 +16,7 @@ public class MissionCompleteSys : MonoBehaviour
 
 		case "SkorTablosu":
 		{
-			
+			Social.ShowLeaderboardUI();
 		}
 		break;
 		
