@@ -87,7 +87,7 @@ public static class Helicopter
         var named = new Dictionary<string, string>
         {
             ["HelikopterModel"] = "Helikopter", ["HelikopterModeli"] = "Helikopter", ["UcakModel"] = "Helikopter",
-            ["HelikopterKamera"] = "HelikopterKamera", ["Kamera"] = "HelikopterKamera", ["HelikopterAPUDugme3d"] = "APU",
+            ["Kamera"] = "HelikopterKamera", ["HelikopterAPUDugme3d"] = "APU",
             ["BnLanding3d"] = "LandingLight3d", ["BnCockpit3d"] = "CockpitLight3d", ["BnBeaNav3d"] = "NavBeaLight3d",
         };
         foreach (MonoBehaviour s in Engine.Objects.SelectMany(o => o.GetComponents<MonoBehaviour>()))
