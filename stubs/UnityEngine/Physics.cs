@@ -80,8 +80,8 @@ namespace UnityEngine
                 near = Math.Max(near, Math.Min(t1, t2));
                 far = Math.Min(far, Math.Max(t1, t2));
             }
-            if (near > far || far < 0) return false;
-            distance = Math.Max(near, 0);
+            if (near > far || near < 0) return false;
+            distance = near;
             return true;
         }
     }
@@ -103,10 +103,10 @@ namespace UnityEngine
             Vector3 m = ray.origin - transform.TransformPoint(center);
             float b = Vector3.Dot(m, ray.direction), c = Vector3.Dot(m, m) - radius * radius;
             distance = 0;
-            if (c > 0 && b > 0) return false;
+            if (c <= 0 || b > 0) return false;
             float disc = b * b - c;
             if (disc < 0) return false;
-            distance = Math.Max(-b - (float)Math.Sqrt(disc), 0);
+            distance = -b - (float)Math.Sqrt(disc);
             return true;
         }
     }
@@ -235,11 +235,12 @@ namespace UnityEngine
                     if (!Overlap(a, b, out Vector3 push)) continue;
                     if (a.isTrigger || b.isTrigger) { if (!seen) nowTriggers.Add((a, b)); continue; }
                     if (!seen) nowContacts.Add((a, b));
-                    if (body.isKinematic) continue;
+                    if (body.isKinematic || other != null && !other.isKinematic && other.mass < body.mass) continue;
                     body.transform.position += push;
                     Vector3 n = push.normalized;
                     float into = Vector3.Dot(body.velocity, n);
                     if (into < 0) body.velocity -= n * into;
+                    if (n.y > 0 && other != null) { body.velocity.x = other.velocity.x; body.velocity.z = other.velocity.z; }
                 }
             }
 
@@ -271,6 +272,7 @@ namespace UnityEngine
             WheelCollider[] wheels = Array.ConvertAll(all.FindAll(c => c is WheelCollider w && w.attachedRigidbody == body).ToArray(), c => (WheelCollider)c);
             if (wheels.Length == 0) return;
             float lift = 0, steer = 0, steerCount = 0, span = 0;
+            bool onGround = false;
             Vector3 fwd = body.transform.forward;
             foreach (WheelCollider w in wheels)
             {
@@ -280,7 +282,7 @@ namespace UnityEngine
                 foreach (Collider g in all)
                 {
                     if (g.isTrigger || g is WheelCollider || g.attachedRigidbody == body) continue;
-                    if (g.Raycast(new Ray(c, Vector3.down), out float d) && d <= reach)
+                    if (g.Raycast(new Ray(c, Vector3.down), out float d) && d <= reach + 1e-3f)
                     {
                         w.grounded = true;
                         w.lastHit = new WheelHit { point = c + Vector3.down * d, collider = g, sidewaysSlip = Vector3.Dot(body.velocity, body.transform.right) / 10 };
@@ -291,16 +293,17 @@ namespace UnityEngine
                 w.rpm = along / (2 * Mathf.PI * w.radius) * 60;
                 span = Math.Max(span, Math.Abs(body.transform.InverseTransformPoint(c).z) * 2);
                 if (!w.grounded) continue;
-                body.velocity += fwd * (w.motorTorque / w.radius / body.mass / wheels.Length * dt);
+                onGround = true;
+                body.velocity += fwd * (w.motorTorque / w.radius / body.mass * dt);
                 if (w.brakeTorque > 0)
                 {
-                    float slow = w.brakeTorque / w.radius / body.mass / wheels.Length * dt;
+                    float slow = w.brakeTorque / w.radius / body.mass * dt;
                     along = Vector3.Dot(body.velocity, fwd);
                     body.velocity -= fwd * (Math.Abs(along) <= slow ? along : Math.Sign(along) * slow);
                 }
                 if (w.steerAngle != 0) { steer += w.steerAngle; steerCount++; }
             }
-            if (lift <= 0) return;
+            if (!onGround) return;
             body.transform.position += Vector3.up * lift;
             if (body.velocity.y < 0) body.velocity.y = 0;
             Vector3 side = body.transform.right;

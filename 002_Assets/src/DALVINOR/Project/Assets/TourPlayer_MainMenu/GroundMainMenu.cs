@@ -18,8 +18,8 @@ public class GroundMainMenu : MonoBehaviour
         string kimlik = NesneKimligi;
 
         if (kimlik == "Kapat") Application.LoadLevel(0);
-        else if (kimlik == "Seviye1") { LoadingResmi.enabled = true; yield return new WaitForSeconds(1); Application.LoadLevel(20); }
-        else if (kimlik == "Seviye2") { LoadingResmi.enabled = true; yield return new WaitForSeconds(1); Application.LoadLevel(21); }
+        else if (kimlik == "Seviye1") { LoadingResmi.enabled = true; yield return new WaitForSeconds(1); Application.LoadLevel(3); }
+        else if (kimlik == "Seviye2") { LoadingResmi.enabled = true; yield return new WaitForSeconds(1); Application.LoadLevel(35); }
     }
 
     public virtual void Main()
