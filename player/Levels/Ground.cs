@@ -69,8 +69,8 @@ public static class Ground
         Block("Palet", 0, 0.16f, 5, 1.2f, 0.08f, 0.9f, 2);
         foreach (float x in new[] { -0.4f, 0, 0.4f })
             Block("Kargo", x, 0.35f, 5, 0.3f, 0.3f, 0.3f, 1);
-        Block("Destek", 2.2f, 0.06f, 3.2f, 0.4f, 0.12f, 0.4f);
-        GameObject konteynir = Block("Konteynir", 2.2f, 0.62f, 3.2f, 1, 1, 1, 5);
+        Block("Destek", 2.5f, 0.06f, 2.5f, 0.4f, 0.12f, 0.4f);
+        GameObject konteynir = Block("Konteynir", 2.5f, 0.62f, 2.5f, 1, 1, 1, 5);
         konteynir.AddComponent<AudioSource>();
         Build.Script<Level01_Ozel>(konteynir, "Konteynir");
         GameObject algilayici = Block("Algilayici", 0, 1, level == 3 ? -4 : -10, 4, 2, 3);
