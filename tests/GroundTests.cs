@@ -92,7 +92,7 @@ public class GroundTests : Game
         Do("wait 5");
         Assert.True(Shown("TebrikDLG") && Shown("TebrikOK") && GameObject.Find("TebrikText").GetComponent<GUIText>().enabled);
         Do("click TebrikOK");
-        Assert.False(Logged("SendMessage Forklift_KilidiAc has no receiver!"));
+        Assert.True(Logged("Social: report progress F787_Forklift 100"));
         Assert.True(Logged("VideoRecorder: recording stopped") && Logged("VideoRecorder: sharing the recording"));
         Assert.Equal(0, Engine.LoadedLevel);
     }
