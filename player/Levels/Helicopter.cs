@@ -19,7 +19,6 @@ public static class Helicopter
         rotor.loop = true;
         rotor.volume = 0.1f;
         rotor.pitch = 0.4f;
-        rotor.Play();
         Build.Script<HelikopterSistem>(heli);
         heli.AddComponent<VideoRecorderPlugin>();
         foreach (string name in new[] { "PervanaKok", "PervanaTorque", "SolKol", "SagKol", "FokusKubu" })

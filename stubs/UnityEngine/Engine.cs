@@ -86,6 +86,7 @@ namespace UnityEngine
             finally { deferAwake--; }
             Log($"loaded level {level}");
             AwakeAll();
+            foreach (AudioSource a in Components<AudioSource>()) if (a.playOnAwake && a.clip != null) a.Play();
         }
 
         /// <summary>A prefab: an object kept out of the scene, only copied by Instantiate.</summary>

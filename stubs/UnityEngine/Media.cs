@@ -155,6 +155,7 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool loop;
+        public bool playOnAwake = true;
         public float pitch = 1;
         public float volume = 1;
         public float minDistance = 1;
