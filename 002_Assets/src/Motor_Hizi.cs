@@ -86,8 +86,10 @@ public class MotorHizi : MonoBehaviour
           this.DugmeDokulariniAyarla(this.BOS_PNG, this.BOS_PNG, this.run_t, this.BOS_PNG);
           yield return new WaitForSeconds(1f);
           this.DugmeDokulariniAyarla(this.BOS_PNG, this.walk_t, this.BOS_PNG, this.BOS_PNG);
+          Ucak.MotorHizi = "WALK";
           this.UcakModel.SendMessage("SesDugmeSesiSwitch");
           this.GazKoluAyarla(23, 16, 20, 11, 15, 0.00173f, 10, -30);
+          this.ItisGucuAyarla();
         }
       }
       else if (nesneKimligi == "FLY")
@@ -106,8 +108,10 @@ public class MotorHizi : MonoBehaviour
           this.DugmeDokulariniAyarla(this.BOS_PNG, this.BOS_PNG, this.BOS_PNG, this.fly_t);
           yield return new WaitForSeconds(1f);
           this.DugmeDokulariniAyarla(this.BOS_PNG, this.walk_t, this.BOS_PNG, this.BOS_PNG);
+          Ucak.MotorHizi = "WALK";
           this.UcakModel.SendMessage("SesDugmeSesiSwitch");
           this.GazKoluAyarla(23, 16, 20, 11, 15, 0.00173f, 10, -30);
+          this.ItisGucuAyarla();
         }
       }
     }

@@ -175,7 +175,7 @@ namespace UnityEngine
             foreach (Collider c in Engine.Colliders())
             {
                 if (c is WheelCollider) continue;
-                if (c.Raycast(ray, out float d) && d <= best)
+                if (c.Raycast(ray, out float d) && d > 0 && d <= best)
                 {
                     best = d;
                     found = true;
