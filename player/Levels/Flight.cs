@@ -17,7 +17,6 @@ public static class Flight
     public static Camera Cockpit;
     /// <summary>"KalkisPisti" and "InisPisti": the start of the take-off runway and the landing point, heading along their runway.</summary>
     public static GameObject TakeOff, Landing;
-    public static int Level;
 
     static readonly Dictionary<string, (string name, int livery)> Planes = new Dictionary<string, (string, int)>
     {
@@ -41,7 +40,6 @@ public static class Flight
     [Level(24), Level(25), Level(26), Level(27), Level(28), Level(29), Level(30), Level(31), Level(32), Level(33), Level(37), Level(38)]
     static void Scene(int level)
     {
-        Level = level;
         Core(level);
         var parts = typeof(Flight).Assembly.GetTypes()
             .SelectMany(t => t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
