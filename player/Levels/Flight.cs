@@ -99,6 +99,7 @@ public static class Flight
             AudioSource sound = engine.AddComponent<AudioSource>();
             sound.clip = Build.Clip("MotorSesi", 3);
             sound.loop = true;
+            sound.playOnAwake = false;
             Build.Script<MotorKontrol>(engine, side + "Pervane");
             Build.Obj(side + "Fan", 0, 0, 1, engine);
             Build.Cam("MotorKamera" + (side == "Sol" ? 1 : 2), false, side == "Sol" ? -14 : 14, 2, 0, Plane);
