@@ -208,6 +208,7 @@ public class TerminalAnonslari : MonoBehaviour {
 	public 
 	virtual void BinalariYokEt()
 	{
+		Destroy (BinaDetaylari);
 	}
 
 	public virtual void AnonsSec ()

@@ -294,12 +294,12 @@ public class AkilliNesneler : MonoBehaviour
 						
 						if (KarakterDegdimi == Dogru)
 							{
-								if (!(Nesne.transform.eulerAngles.x >= BitisDegeri)) AciAyarla(0, Deger);
+								if (!(Nesne.transform.eulerAngles.x >= BitisDegeri)) AciAyarla(0, Nesne.transform.eulerAngles.x + Deger);
 							}
 						break;
 						
 					case AksiyonTarzi.SurekliDongu:
-							if (!(Nesne.transform.eulerAngles.x >= BitisDegeri)) AciAyarla(0, Deger);
+							if (!(Nesne.transform.eulerAngles.x >= BitisDegeri)) AciAyarla(0, Nesne.transform.eulerAngles.x + Deger);
 							else AciAyarla(0, BaslangicDegeri);
 						break;
 						
@@ -307,18 +307,18 @@ public class AkilliNesneler : MonoBehaviour
 						
 						if (PingPongKomutu == Dogru) 
 							{
-								if (!(Nesne.transform.eulerAngles.x >= BitisDegeri))AciAyarla(0, Deger);
+								if (!(Nesne.transform.eulerAngles.x >= BitisDegeri))AciAyarla(0, Nesne.transform.eulerAngles.x + Deger);
 								else PingPongKomutu = false;
 							}
 						else 
 							{
-								if (!(Nesne.transform.eulerAngles.x <= BaslangicDegeri))AciAyarla(0, -Deger);
+								if (!(Nesne.transform.eulerAngles.x <= BaslangicDegeri))AciAyarla(0, Nesne.transform.eulerAngles.x - Deger);
 								else PingPongKomutu = true;
 							}
 						break;
 						
 					case AksiyonTarzi.Birkerelik:
-							if (!(Nesne.transform.eulerAngles.x >= BitisDegeri)) AciAyarla(0, Deger);
+							if (!(Nesne.transform.eulerAngles.x >= BitisDegeri)) AciAyarla(0, Nesne.transform.eulerAngles.x + Deger);
 						break;
 					
 				}
@@ -372,12 +372,12 @@ public class AkilliNesneler : MonoBehaviour
 
 						if (KarakterDegdimi == Dogru)
 							{
-								if (!(Nesne.transform.eulerAngles.y >= BitisDegeri)) AciAyarla(1, Deger);
+								if (!(Nesne.transform.eulerAngles.y >= BitisDegeri)) AciAyarla(1, Nesne.transform.eulerAngles.y + Deger);
 							}
 						break;
 						
 					case AksiyonTarzi.SurekliDongu:
-							if (!(Nesne.transform.eulerAngles.y >= BitisDegeri)) AciAyarla(1, Deger);
+							if (!(Nesne.transform.eulerAngles.y >= BitisDegeri)) AciAyarla(1, Nesne.transform.eulerAngles.y + Deger);
 							else AciAyarla(1, BaslangicDegeri);
 						break;
 						
@@ -385,18 +385,18 @@ public class AkilliNesneler : MonoBehaviour
 						
 						if (PingPongKomutu == Dogru) 
 							{
-								if (!(Nesne.transform.eulerAngles.y >= BitisDegeri))AciAyarla(1, Deger);
+								if (!(Nesne.transform.eulerAngles.y >= BitisDegeri))AciAyarla(1, Nesne.transform.eulerAngles.y + Deger);
 								else PingPongKomutu = false;
 							}
 						else 
 							{
-								if (!(Nesne.transform.eulerAngles.y <= BaslangicDegeri))AciAyarla(1, -Deger);
+								if (!(Nesne.transform.eulerAngles.y <= BaslangicDegeri))AciAyarla(1, Nesne.transform.eulerAngles.y - Deger);
 								else PingPongKomutu = true;
 							}
 						break;
 						
 					case AksiyonTarzi.Birkerelik:
-							if (!(Nesne.transform.eulerAngles.y >= BitisDegeri)) AciAyarla(1, Deger);
+							if (!(Nesne.transform.eulerAngles.y >= BitisDegeri)) AciAyarla(1, Nesne.transform.eulerAngles.y + Deger);
 						break;
 					
 				}
@@ -450,12 +450,12 @@ public class AkilliNesneler : MonoBehaviour
 						
 						if (KarakterDegdimi == Dogru)
 							{
-								if (!(Nesne.transform.eulerAngles.z >= BitisDegeri)) AciAyarla(2, Deger);
+								if (!(Nesne.transform.eulerAngles.z >= BitisDegeri)) AciAyarla(2, Nesne.transform.eulerAngles.z + Deger);
 							}
 						break;
 						
 					case AksiyonTarzi.SurekliDongu:
-							if (!(Nesne.transform.eulerAngles.z >= BitisDegeri)) AciAyarla(2, Deger);
+							if (!(Nesne.transform.eulerAngles.z >= BitisDegeri)) AciAyarla(2, Nesne.transform.eulerAngles.z + Deger);
 							else AciAyarla(2, BaslangicDegeri);
 						break;
 						
@@ -463,18 +463,18 @@ public class AkilliNesneler : MonoBehaviour
 						
 						if (PingPongKomutu == Dogru) 
 							{
-								if (!(Nesne.transform.eulerAngles.z >= BitisDegeri))AciAyarla(2, Deger);
+								if (!(Nesne.transform.eulerAngles.z >= BitisDegeri))AciAyarla(2, Nesne.transform.eulerAngles.z + Deger);
 								else PingPongKomutu = false;
 							}
 						else 
 							{
-								if (!(Nesne.transform.eulerAngles.z <= BaslangicDegeri))AciAyarla(2, -Deger);
+								if (!(Nesne.transform.eulerAngles.z <= BaslangicDegeri))AciAyarla(2, Nesne.transform.eulerAngles.z - Deger);
 								else PingPongKomutu = true;
 							}
 						break;
 						
 					case AksiyonTarzi.Birkerelik:
-							if (!(Nesne.transform.eulerAngles.z >= BitisDegeri)) AciAyarla(2, Deger);
+							if (!(Nesne.transform.eulerAngles.z >= BitisDegeri)) AciAyarla(2, Nesne.transform.eulerAngles.z + Deger);
 						break;
 					
 				}

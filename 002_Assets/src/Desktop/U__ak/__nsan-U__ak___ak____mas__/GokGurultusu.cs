@@ -71,7 +71,7 @@ public class GokGurultusu : UnityEngine.MonoBehaviour {
 				break;
 			
 			case 1:
-				audio.PlayOneShot(Gok01);
+				audio.PlayOneShot(Gok02);
 				Isik.intensity = 1;
 				yield return new UnityEngine.WaitForSeconds(0.5f);
 				Isik.intensity = 0.5f;
@@ -86,7 +86,7 @@ public class GokGurultusu : UnityEngine.MonoBehaviour {
 				break;
 				
 			case 2:
-				audio.PlayOneShot(Gok01);
+				audio.PlayOneShot(Gok03);
 				Isik.intensity = 1;
 				yield return new UnityEngine.WaitForSeconds(1);
 				Isik.intensity = 0.8f;
@@ -97,7 +97,7 @@ public class GokGurultusu : UnityEngine.MonoBehaviour {
 				break;
 				
 			case 3:
-				audio.PlayOneShot(Gok01);
+				audio.PlayOneShot(Gok04);
 				Isik.intensity = 1;
 				yield return new UnityEngine.WaitForSeconds(2);
 				Isik.intensity = 0.8f;
