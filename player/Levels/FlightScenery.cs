@@ -67,8 +67,9 @@ public static class FlightScenery
 
         GameObject thunder = Build.Obj("GokGurultusu", 0, 500, 0);
         thunder.AddComponent<AudioSource>().playOnAwake = false;
-        Build.Script<GokGurultusu>(thunder).Isik = Build.Lamp("Simsek", true);
-        thunder.GetComponent<GokGurultusu>().Isik.intensity = 0.4f;
+        Light flash = Build.Lamp("Simsek", true);
+        flash.intensity = 0.4f;
+        Build.Script<GokGurultusu>(thunder).Isik = flash;
 
         GameObject mountain = Engine.Prefab(Build.Obj("DagModeli"));
         mountain.AddComponent<Renderer>();
