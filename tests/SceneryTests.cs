@@ -19,28 +19,28 @@ public class SceneryTests : FlightGame
         foreach (var (button, camera) in new[] { ("KameraMainBn", "KameraMain"), ("KameraCabinBn", "KameraCabin"),
             ("KameraBottomBn", "KameraBottom"), ("KameraTaxiBn", "KameraTaxi"), ("KameraCockpitBn", "KameraCockpit") })
         {
-            Do("click KameraSimgeButonu");
-            Assert.True(Shown("KameraDialog") && Shown(button) && Shown("KameraExitBn") && KameraKontrol.DokunmaKilidi);
+            Do("click KameraSimgesi");
+            Assert.True(Shown("KameralarDialog") && Shown(button) && Shown("KameraExitBn") && KameraKontrol.DokunmaKilidi);
             Do($"click {button}");
-            Assert.False(Shown("KameraDialog") || Shown(button) || Shown("KameraExitBn"));
+            Assert.False(Shown("KameralarDialog") || Shown(button) || Shown("KameraExitBn"));
             Assert.Equal(new[] { camera }, Cameras());
         }
         Assert.Equal((65f, 19f), (Flight.Cockpit.fieldOfView, Flight.Cockpit.transform.localEulerAngles.x));
 
-        Do("click KameraSimgeButonu");
+        Do("click KameraSimgesi");
         Do("click KameraMainBn");
         Do("pinch 100");
         Assert.Equal(30, Of<Camera>("KameraMain").fieldOfView);
         Do("pinch -150");
         Assert.Equal(80, Of<Camera>("KameraMain").fieldOfView);
 
-        Do("click KameraSimgeButonu");
+        Do("click KameraSimgesi");
         Do("click KameraExitBn");
-        Assert.True(Shown("ExitDialog") && Shown("ExitDialogYes") && Shown("ExitDialogNo") && !Shown("KameraDialog"));
+        Assert.True(Shown("ExitDialog") && Shown("ExitDialogYes") && Shown("ExitDialogNo") && !Shown("KameralarDialog"));
         Do("click ExitDialogNo");
         Assert.False(Shown("ExitDialog") || Shown("ExitDialogYes"));
         Assert.Equal(11, Engine.LoadedLevel);
-        Do("click KameraSimgeButonu");
+        Do("click KameraSimgesi");
         Do("click KameraExitBn");
         Do("click ExitDialogYes");
         Assert.True(Logged("VideoRecorder: nothing recorded to share") && !Logged("SendMessage"));
@@ -52,7 +52,7 @@ public class SceneryTests : FlightGame
     {
         Fly();
         AnaMenu.VideoKaydet = "Hayir";
-        Do("click KameraSimgeButonu");
+        Do("click KameraSimgesi");
         Do("click KameraExitBn");
         Do("click ExitDialogYes");
         Assert.False(Logged("VideoRecorder"));

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -21,13 +22,14 @@ public static class FlightScenery
         Build.Cam("KameraBottom", false, 0, -3, 5, plane).transform.localEulerAngles = new Vector3(10, 180, 0);
         Build.Cam("KameraTaxi", false, 0, 9, -30, plane).transform.localEulerAngles = new Vector3(12, 0, 0);
 
-        Build.Script<KameraGecisleri>(Build.Gui("KameraSimgeButonu", true, "KameraSimge").gameObject, "KameraSimgeButonu");
-        Build.Gui("KameraDialog", false);
+        Build.Script<KameraGecisleri>(Build.Gui("KameraSimgesi", true, "KameraSimge").gameObject, "KameraSimgeButonu");
+        GUITexture dialog = Build.Gui("KameralarDialog", false);
         Build.Gui("ExitDialog", false);
         foreach (var (name, id) in new[] { ("KameraExitBn", "KameraExitButonu"), ("KameraCockpitBn", "KameraKokpitButonu"),
             ("KameraMainBn", "KameraGenelButonu"), ("KameraCabinBn", "KameraKabinButonu"), ("KameraBottomBn", "KameraAlttanButonu"),
             ("KameraTaxiBn", "KameraTaxiButonu"), ("ExitDialogYes", "KameraExitExitButonu"), ("ExitDialogNo", "KameraExitContinueButonu") })
             Build.Script<KameraGecisleri>(Build.Gui(name, false).gameObject, id);
+        foreach (KameraGecisleri k in Engine.Objects.SelectMany(o => o.GetComponents<KameraGecisleri>())) k.KameraDialog = dialog;
         KameraGecisleri zoom = GameObject.Find("KameraMainBn").GetComponent<KameraGecisleri>();
         zoom.ZoomMin = 30;
         zoom.ZoomMax = 80;
