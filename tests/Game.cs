@@ -14,6 +14,7 @@ public abstract class Game
     protected void Begin(int level = 0)
     {
         PlayerPrefs.DeleteAll();
+        VideoRecorderPlugin.isRecording = VideoRecorderPlugin.hasRecording = false;
         Output.Clear();
         Output.Add(Player.Begin(level));
     }

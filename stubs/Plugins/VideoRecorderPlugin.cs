@@ -1,10 +1,11 @@
 // Stand-in for the video-recording plug-in: receives Kaydet (start), Durdur (stop) and Paylas (share), keeps and logs its state.
+// The plug-in records the one screen, so every object that carries it shares the recording.
 using UnityEngine;
 
 public class VideoRecorderPlugin : MonoBehaviour
 {
-    public bool isRecording;
-    public bool hasRecording;
+    public static bool isRecording;
+    public static bool hasRecording;
 
     public void Kaydet()
     {
