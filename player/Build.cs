@@ -15,6 +15,7 @@ public static class Build
         var go = new GameObject(name);
         if (parent != null) go.transform.parent = parent.transform;
         go.transform.localPosition = new Vector3(x, y, z);
+        go.transform.localRotation = Quaternion.identity;
         return go;
     }
 

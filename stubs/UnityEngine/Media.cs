@@ -123,6 +123,7 @@ namespace UnityEngine
     {
         readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         public string playing;
+        float playingSpeed;
 
         public AnimationState this[string name]
         {
@@ -136,12 +137,14 @@ namespace UnityEngine
         public void CrossFade(string animation)
         {
             AnimationState s = this[animation];
+            if (playing == animation && playingSpeed == s.speed) return;
             playing = animation;
+            playingSpeed = s.speed;
             Engine.Log($"animation {gameObject.name}: {animation} (speed {s.speed})");
         }
 
         public bool IsPlaying(string name) => playing == name;
-        internal override void CopyState(Component from) => playing = ((Animation)from).playing;
+        internal override void CopyState(Component from) { playing = ((Animation)from).playing; playingSpeed = ((Animation)from).playingSpeed; }
     }
 
     public class AudioClip : Object
