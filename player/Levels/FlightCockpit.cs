@@ -93,7 +93,7 @@ public static class FlightCockpit
 
         Build.Set(Build.Script<Pusula>(Build.Obj("Pusula", 0, 0, 0, plane)), "Kimlik", "Pusula");
         Build.Set(Build.Script<Pusula>(GameObject.Find("GY_Derece")), "Kimlik", "Derece");
-        Build.Script<TaklitEt>(GameObject.Find("GY_Ucak3D")).TaklitEdilecekNesne = plane;
+        Build.Script<TaklitEt>(Build.Obj("UfukGostergesi")).TaklitEdilecekNesne = plane;
         GameObject trim = Build.Obj("TrimSabitleyici", 0, 0, 0, plane);
         AudioSource wheel = trim.AddComponent<AudioSource>();
         wheel.clip = Build.Clip("TrimSesi");
