@@ -362,18 +362,17 @@ public class CockpitTests : FlightGame
         Fly();
         Do("pinch 40");
         Do("tap FDR3d");
-        VideoRecorderPlugin recorder = O("FDR_Buton").GetComponent<VideoRecorderPlugin>();
-        Assert.True(recorder.isRecording && Logged("VideoRecorder: recording started") && Logged("sound Biiip"));
+        Assert.True(VideoRecorderPlugin.isRecording && Logged("VideoRecorder: recording started") && Logged("sound Biiip"));
         Assert.Equal(100, Pose("FDR_Buton").z, 1);
         Do("tap FDR3d");
-        Assert.True(recorder.isRecording);
+        Assert.True(VideoRecorderPlugin.isRecording);
         Do("wait 3");
         Do("tap FDR3d");
-        Assert.False(recorder.isRecording);
+        Assert.False(VideoRecorderPlugin.isRecording);
         Assert.True(Logged("VideoRecorder: recording stopped") && Logged("VideoRecorder: sharing the recording"));
         AnaMenu.VideoKaydet = "Evet";
         Begin(11);
-        Assert.True(O("OtoPistSabitleyici").GetComponent<VideoRecorderPlugin>().isRecording);
+        Assert.True(VideoRecorderPlugin.isRecording && O("OtoPistSabitleyici").GetComponent<VideoRecorderPlugin>() != null);
     }
 
     [Fact]

@@ -13,8 +13,8 @@ public class SceneryTests : FlightGame
     [Fact]
     public void J30_CameraMenuSwitchesCamerasZoomsAndExitsToTheMenu()
     {
-        Fly();
         AnaMenu.VideoKaydet = "Evet";
+        Fly();
         Do("pinch 40");
         foreach (var (button, camera) in new[] { ("KameraMainBn", "KameraMain"), ("KameraCabinBn", "KameraCabin"),
             ("KameraBottomBn", "KameraBottom"), ("KameraTaxiBn", "KameraTaxi"), ("KameraCockpitBn", "KameraCockpit") })
@@ -43,15 +43,15 @@ public class SceneryTests : FlightGame
         Do("click KameraSimgesi");
         Do("click KameraExitBn");
         Do("click ExitDialogYes");
-        Assert.True(Logged("VideoRecorder: nothing recorded to share") && !Logged("SendMessage"));
+        Assert.True(Logged("VideoRecorder: recording stopped") && Logged("VideoRecorder: sharing the recording") && !Logged("SendMessage"));
         Assert.Equal(0, Engine.LoadedLevel);
     }
 
     [Fact]
     public void J30_ExitWithoutVideoRecordingSendsTheRecorderNothing()
     {
-        Fly();
         AnaMenu.VideoKaydet = "Hayir";
+        Fly();
         Do("click KameraSimgesi");
         Do("click KameraExitBn");
         Do("click ExitDialogYes");
