@@ -349,7 +349,7 @@ public class KlonUcak : MonoBehaviour
                     UcakMateryali.SetTexture("_MainTex", (Texture)Resources.Load("747_Genetic", typeof(Texture)));
                     break;
                 case 7:
-                    UcakMateryali.SetTexture("_MainTex", (Texture)Resources.Load("747_Cruda", typeof(Texture)));
+                    UcakMateryali.SetTexture("_MainTex", (Texture)Resources.Load("747_Gruda", typeof(Texture)));
                     break;
                 case 8:
                     UcakMateryali.SetTexture("_MainTex", (Texture)Resources.Load("747_Jal", typeof(Texture)));

@@ -198,7 +198,7 @@ public class HayaletUcak : MonoBehaviour
 
 	void Update (){
 	
-		if ((hd == true)  && (AnaMenu.UcakTipi != "F16") && (Time.timeScale == 1) && (PistYakalayici.Birkerelik == true))
+		if ((hd == true)  && (AnaMenu.UcakTipi != "UcakF16") && (Time.timeScale == 1) && (PistYakalayici.Birkerelik == true))
 		{
 			transform.LookAt(UcakModel.transform);
 			transform.position = transform.position + transform.TransformDirection(Vector3.forward * 30);
