@@ -185,10 +185,9 @@ namespace UnityEngine
             return found;
         }
 
-        static bool Overlap(Collider a, Collider b, out Vector3 push)
+        static bool Overlap((Vector3 min, Vector3 max) a, (Vector3 min, Vector3 max) b, out Vector3 push)
         {
-            a.Extent(out Vector3 amin, out Vector3 amax);
-            b.Extent(out Vector3 bmin, out Vector3 bmax);
+            Vector3 amin = a.min, amax = a.max, bmin = b.min, bmax = b.max;
             push = Vector3.zero;
             float least = float.MaxValue;
             for (int k = 0; k < 3; k++)
@@ -222,21 +221,26 @@ namespace UnityEngine
 
             var nowTriggers = new HashSet<(Collider, Collider)>();
             var nowContacts = new HashSet<(Collider, Collider)>();
+            var bodies = new Dictionary<Collider, Rigidbody>();
+            var boxes = new Dictionary<Collider, (Vector3, Vector3)>();
+            (Vector3, Vector3) Box(Collider c) { c.Extent(out Vector3 min, out Vector3 max); return (min, max); }
+            foreach (Collider c in all) { bodies[c] = c.attachedRigidbody; boxes[c] = Box(c); }
             foreach (Collider a in all)
             {
-                Rigidbody body = a.attachedRigidbody;
+                Rigidbody body = bodies[a];
                 if (body == null || a is WheelCollider) continue;
                 foreach (Collider b in all)
                 {
                     if (b == a || b is WheelCollider) continue;
-                    Rigidbody other = b.attachedRigidbody;
+                    Rigidbody other = bodies[b];
                     if (other == body) continue;
                     bool seen = nowTriggers.Contains((b, a)) || nowContacts.Contains((b, a));
-                    if (!Overlap(a, b, out Vector3 push)) continue;
+                    if (!Overlap(boxes[a], boxes[b], out Vector3 push)) continue;
                     if (a.isTrigger || b.isTrigger) { if (!seen) nowTriggers.Add((a, b)); continue; }
                     if (!seen) nowContacts.Add((a, b));
                     if (body.isKinematic || other != null && !other.isKinematic && other.mass < body.mass) continue;
                     body.transform.position += push;
+                    foreach (Collider c in all) if (bodies[c] == body) boxes[c] = Box(c);
                     Vector3 n = push.normalized;
                     float into = Vector3.Dot(body.velocity, n);
                     if (into < 0) body.velocity -= n * into;
