@@ -52,7 +52,9 @@ namespace UnityEngine
             scene.objects.Add(this);
         }
 
-        public Transform transform => (Transform)components[0];
+        public Transform transform => destroyed
+            ? throw new MissingReferenceException("The object of type 'GameObject' has been destroyed but you are still trying to access it.")
+            : (Transform)components[0];
         public GameObject gameObject => this;
         public Renderer renderer => GetComponent<Renderer>();
         public Rigidbody rigidbody => GetComponent<Rigidbody>();
@@ -191,6 +193,11 @@ namespace UnityEngine
         internal int resumeFrame;
         internal bool done;
         internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; this.routine = routine; }
+    }
+
+    public class MissingReferenceException : Exception
+    {
+        public MissingReferenceException(string message) : base(message) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
