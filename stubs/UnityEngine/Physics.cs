@@ -58,10 +58,12 @@ namespace UnityEngine
         {
             min = new Vector3(float.MaxValue, float.MaxValue, float.MaxValue);
             max = -min;
+            Vector3 at = transform.position;
+            Quaternion turn = transform.rotation;
             for (int i = 0; i < 8; i++)
             {
                 Vector3 corner = center + new Vector3((i & 1) == 0 ? -size.x / 2 : size.x / 2, (i & 2) == 0 ? -size.y / 2 : size.y / 2, (i & 4) == 0 ? -size.z / 2 : size.z / 2);
-                Vector3 p = transform.TransformPoint(corner);
+                Vector3 p = at + turn * corner;
                 for (int k = 0; k < 3; k++) { min[k] = Math.Min(min[k], p[k]); max[k] = Math.Max(max[k], p[k]); }
             }
         }
@@ -221,26 +223,28 @@ namespace UnityEngine
 
             var nowTriggers = new HashSet<(Collider, Collider)>();
             var nowContacts = new HashSet<(Collider, Collider)>();
-            var bodies = new Dictionary<Collider, Rigidbody>();
-            var boxes = new Dictionary<Collider, (Vector3, Vector3)>();
-            (Vector3, Vector3) Box(Collider c) { c.Extent(out Vector3 min, out Vector3 max); return (min, max); }
-            foreach (Collider c in all) { bodies[c] = c.attachedRigidbody; boxes[c] = Box(c); }
-            foreach (Collider a in all)
+            int count = all.Count;
+            var bodies = new Rigidbody[count];
+            var boxes = new (Vector3, Vector3)[count];
+            void Measure(int k) { all[k].Extent(out Vector3 min, out Vector3 max); boxes[k] = (min, max); }
+            for (int k = 0; k < count; k++) { bodies[k] = all[k].attachedRigidbody; Measure(k); }
+            for (int i = 0; i < count; i++)
             {
-                Rigidbody body = bodies[a];
-                if (body == null || a is WheelCollider) continue;
-                foreach (Collider b in all)
+                Collider a = all[i];
+                Rigidbody body = bodies[i];
+                if (body is null || a is WheelCollider) continue;
+                for (int j = 0; j < count; j++)
                 {
-                    if (b == a || b is WheelCollider) continue;
-                    Rigidbody other = bodies[b];
-                    if (other == body) continue;
+                    Collider b = all[j];
+                    Rigidbody other = bodies[j];
+                    if (j == i || b is WheelCollider || ReferenceEquals(other, body)) continue;
+                    if (!Overlap(boxes[i], boxes[j], out Vector3 push)) continue;
                     bool seen = nowTriggers.Contains((b, a)) || nowContacts.Contains((b, a));
-                    if (!Overlap(boxes[a], boxes[b], out Vector3 push)) continue;
                     if (a.isTrigger || b.isTrigger) { if (!seen) nowTriggers.Add((a, b)); continue; }
                     if (!seen) nowContacts.Add((a, b));
                     if (body.isKinematic || other != null && !other.isKinematic && other.mass < body.mass) continue;
                     body.transform.position += push;
-                    foreach (Collider c in all) if (bodies[c] == body) boxes[c] = Box(c);
+                    for (int k = 0; k < count; k++) if (ReferenceEquals(bodies[k], body)) Measure(k);
                     Vector3 n = push.normalized;
                     float into = Vector3.Dot(body.velocity, n);
                     if (into < 0) body.velocity -= n * into;
