@@ -46,14 +46,12 @@ public static class FlightTower
         GUIText[] buttons = new GUIText[6];
         for (int i = 0; i < 6; i++)
             Build.Script<TelsizSys>((buttons[i] = Build.Label("Telsiz" + (i + 1), "", false)).gameObject, "Telsiz" + (i + 1));
-        Build.Gui("KameraSimgesi", true);
-        Build.Gui("KameralarDialog", false);
         Build.Cam("YakitKamerasi", false, -30, 5, 10, plane).transform.LookAt(plane.transform);
         Build.Cam("PushbackKamerasi", false, 0, 5, 60, plane).transform.LookAt(plane.transform);
         Build.Script<TelsizSys>(Build.Obj("Telsiz", 0, 0, 0, plane), "Telsiz").is3d = true;
         Build.Script<TelsizSys>(Build.Obj("TelsizAnahtari", 0, 0, 0, plane), "Radio3dSwitch").is3d = true;
-        Flight.Tap3d("Radio3dSwitch", 4, 3);
-        GameObject radio = Flight.Tap3d("Telsiz3d", 5, 3);
+        Flight.Tap3d("Radio3dSwitch", 4, 0);
+        GameObject radio = Flight.Tap3d("Telsiz3d", 5, 0);
         radio.AddComponent<Renderer>();
         foreach (TelsizSys t in Engine.Objects.SelectMany(o => o.GetComponents<TelsizSys>()))
         {
@@ -79,7 +77,7 @@ public static class FlightTower
         Build.Cam("KalkisKamerasi", false, p.x, p.y, p.z);
     }
 
-    /// <summary>Berzah: the route barrier 20 km along the take-off heading, with the airport planes, mountains, fuel tanker and failure emitters it moves or starts.</summary>
+    /// <summary>Berzah: the route barrier 20 km along the take-off heading, the spots it moves the airport planes and the fuel tanker to, the failure emitters.</summary>
     [FlightPart]
     static void Tower()
     {
@@ -90,18 +88,12 @@ public static class FlightTower
         GameObject landing = Flight.Landing;
         for (int i = 1; i <= 4; i++)
         {
-            Vector3 parked = Spot(landing, -150, 100 * i), moved = Spot(landing, -250, 100 * i);
-            GameObject plane = Build.Obj("Ucak" + i, parked.x, 0, parked.z);
+            Vector3 moved = Spot(landing, -250, 100 * i);
             Build.Set(b, "U" + i + "X", (int)moved.x);
             Build.Set(b, "U" + i + "Z", (int)moved.z);
             Build.Set(b, "U" + i + "R", (int)Ucak.LandRotY);
-            if (i == 3) Obstacle(plane, 40, 10, 40);
         }
-        Vector3 p = Spot(landing, -250, 600);
-        Build.Obj("UcakHareketli", p.x, 0, p.z);
-        for (int i = 1; i <= 3; i++)
-            Build.Obj("Dag" + i, 5000 * i, 0, 30000);
-        p = Spot(landing, 150, 100);
+        Vector3 p = Spot(landing, 150, 100);
         Obstacle(Build.Obj("YakitTankeri", p.x, 1, p.z), 10, 4, 10);
         p = Spot(landing, 0, 800);
         (b.YTX, b.YTZ, b.YTR) = ((int)p.x, (int)p.z, (int)Ucak.LandRotY + 90);
