@@ -13,6 +13,7 @@ public class CockpitTests : FlightGame
     /// <summary>Power on, the left engine running, the plane moved to height y (falling, no lift) for one frame.</summary>
     void Aloft(float y, float z = 0)
     {
+        Ucak.DogruPistmi = true;
         Do($"move B787 0 {y} {z}");
         Do("wait 0.04");
     }
@@ -192,6 +193,7 @@ public class CockpitTests : FlightGame
         Assert.True(Logged("sound SpoilerAcik"));
         Assert.Equal(270, Pose("Spoiler3d").x, 1);
         Assert.Equal("Air Brake Mode ACTIVATED", Info);
+        Do("move B787 -3000 0.5 -300");
         Body.velocity = new Vector3(0, 0, 100);
         Do("wait 1");
         Assert.InRange(Body.velocity.z, 90, 94);

@@ -70,6 +70,7 @@ public class SceneryTests : FlightGame
         Vector3 behind = Plane.transform.position - chase.position;
         Assert.Equal(45, new Vector3(behind.x, 0, behind.z).magnitude, 1);
         Assert.Equal(4, -behind.y, 1);
+        Ucak.DogruPistmi = true;
         Do("move B787 -660 400 -300");
         Do("wait 3");
         Assert.True(chase.position.y - Plane.transform.position.y > 10);
