@@ -170,6 +170,7 @@ public class SceneryTests : FlightGame
     public void J37_AboveThreeHundredMetresTheAnnouncerAndBuildingsGo()
     {
         Fly();
+        Ucak.DogruPistmi = true;
         Do("move B787 -660 1000 0");
         Do("wait 7.1");
         Assert.True(Ucak.Irtifa > 300);
