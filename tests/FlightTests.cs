@@ -21,7 +21,7 @@ public class FlightTests : FlightGame
         Do("wait 6");
         Assert.True(Ucak.KnotHizi >= 150 && Ucak.Irtifa > 10);
         Vector3 p = Plane.transform.position;
-        Assert.Equal(Vector3.Distance(new Vector3(p.x, 0, p.z), new Vector3(0, 0, -187.5f)), Ucak.Mesafem, 1);
+        Assert.Equal(Vector3.Distance(new Vector3(p.x, 0, p.z), new Vector3(0, 0, -187.5f)), Ucak.Mesafem, 0.1f);
         Assert.InRange(Ucak.SolBenzin, 19800, 19900);
         Do("tilt 0 0");
         Do("wait 3");
