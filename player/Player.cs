@@ -129,7 +129,6 @@ public sealed class Player
             if (!Physics.Raycast(cam.ScreenPointToRay(point), out RaycastHit hit) || hit.collider != collider) continue;
             Engine.Tap(point);
             Engine.MouseDown(go); Engine.Frame();
-            Engine.ReleaseMouse();
             Engine.MouseUp(go); Engine.Frame();
             return null;
         }

@@ -54,7 +54,7 @@ namespace UnityEngine
             Input.touches = new Touch[0];
             Input.acceleration = Vector3.zero;
             Input.keysDown.Clear();
-            Input.mouseDown = Input.mouseHeld = false;
+            Input.mouseDown = false;
             GUI.pressed = null;
         }
 
@@ -352,10 +352,9 @@ namespace UnityEngine
         public static void Tap(Vector3 screenPoint)
         {
             Input.mousePosition = screenPoint;
-            Input.mouseDown = Input.mouseHeld = true;
+            Input.mouseDown = true;
         }
 
-        public static void ReleaseMouse() => Input.mouseHeld = false;
         public static void Key(KeyCode key) => Input.keysDown.Add(key);
         public static void Touches(params Touch[] touches) => Input.touches = touches;
         public static void Tilt(Vector3 acceleration) => Input.acceleration = acceleration;

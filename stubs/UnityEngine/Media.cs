@@ -143,7 +143,6 @@ namespace UnityEngine
             Engine.Log($"animation {gameObject.name}: {animation} (speed {s.speed})");
         }
 
-        public bool IsPlaying(string name) => playing == name;
         internal override void CopyState(Component from) { playing = ((Animation)from).playing; playingSpeed = ((Animation)from).playingSpeed; }
     }
 

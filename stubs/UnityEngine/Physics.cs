@@ -124,7 +124,6 @@ namespace UnityEngine
     {
         public Vector3 point;
         public float sidewaysSlip;
-        public float forwardSlip;
         public Collider collider;
     }
 
@@ -159,7 +158,6 @@ namespace UnityEngine
         public Collider collider { get; internal set; }
         public GameObject gameObject => collider.gameObject;
         public Transform transform => collider.transform;
-        public Vector3 relativeVelocity { get; internal set; }
     }
 
     public static class Physics

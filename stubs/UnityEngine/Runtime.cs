@@ -40,13 +40,11 @@ namespace UnityEngine
     {
         public static int width { get; private set; } = 1280;
         public static int height { get; private set; } = 800;
-        public static bool fullScreen { get; private set; }
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         public static void SetResolution(int width, int height, bool fullscreen)
         {
             Screen.width = width;
             Screen.height = height;
-            fullScreen = fullscreen;
             Engine.Log($"Screen.SetResolution {width}x{height}");
         }
     }
@@ -69,7 +67,6 @@ namespace UnityEngine
         public static int GetInt(string key, int defaultValue) => prefs.TryGetValue(key, out object v) && v is int i ? i : defaultValue;
         public static void SetString(string key, string value) => prefs[key] = value;
         public static void SetInt(string key, int value) => prefs[key] = value;
-        public static bool HasKey(string key) => prefs.ContainsKey(key);
         public static void DeleteAll() => prefs.Clear();
     }
 
@@ -89,11 +86,10 @@ namespace UnityEngine
     {
         internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
         internal static Touch[] touches = new Touch[0];
-        internal static bool mouseDown, mouseHeld;
+        internal static bool mouseDown;
         public static Vector3 mousePosition { get; internal set; }
         public static Vector3 acceleration { get; internal set; }
         public static bool GetMouseButtonDown(int button) => button == 0 && mouseDown;
-        public static bool GetMouseButton(int button) => button == 0 && mouseHeld;
         public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
         public static int touchCount => touches.Length;
         public static Touch GetTouch(int index)
