@@ -233,7 +233,9 @@ public class CockpitTests : FlightGame
         Do("tap ALTN3d");
         Do("wait 40");
         Assert.True(Ucak.OyunOyna);
-        Aloft(10000);
+        Do("click FLY");
+        Aloft(240);
+        Body.velocity = Plane.transform.forward * 100;
         Do("wait 20.9");
         Assert.False(Logged("sound Nefes"));
         Do("wait 0.2");

@@ -42,12 +42,13 @@ public class FlightTests : FlightGame
         Ucak.ItisHizi = 30000;
         Ucak.InisTakimlari = "Up";
         Ucak.SagBenzin = 5;
+        Ucak.FlightPoint = 100;
         Fly();
         Assert.True(Ucak.OyunOyna && Ucak.KabinBasinci && Ucak.InisTakimiN && Ucak.InisTakimiR && Ucak.InisTakimiL);
         Assert.False(Ucak.PowerStatus || Ucak.SolMotor || Ucak.OtomatikPilot || Ucak.ElFreni || Ucak.DogruPistmi || Ucak.HidrolikYagDamlasin);
         Assert.Equal(("IDLE", 0f, "Down", "fly", "Sabit", "3D"), (Ucak.MotorHizi, Ucak.ItisHizi, Ucak.InisTakimlari, Ucak.SpoilerDurumu, Ucak.Dumen, Ucak.KokpitModu));
         Assert.Equal((0f, 0f, 100f), (Ucak.SolBenzin, Ucak.SagBenzin, Ucak.SolHidrolikYagSeviyesi));
-        Assert.Equal(0, Ucak.SorunNumarasi);
+        Assert.Equal((0, 0), (Ucak.SorunNumarasi, Ucak.FlightPoint));
         Assert.Equal(-660.2f, Ucak.TaksiPosX);
 
         AnaMenu.CockpitModeSetting = null;
@@ -68,6 +69,9 @@ public class FlightTests : FlightGame
         Assert.Equal(x, Plane.transform.position.x, 1);
         Assert.Equal(z, Plane.transform.position.z, 1);
         Assert.Equal(90, Plane.transform.eulerAngles.y, 1);
+        Do("pinch 40");
+        Do("tap APU");
+        Assert.True(Ucak.PowerStatus);
     }
 
     [Fact]
@@ -128,6 +132,28 @@ public class FlightTests : FlightGame
         Assert.Equal("787_CockpitNB", Screen("EkranMateryali"));
         Assert.False(Of<Renderer>("Altitude3dText").enabled || Of<Renderer>("InfoYazi").enabled);
         Assert.True(Logged("sound ApuOFF"));
+    }
+
+    [Fact]
+    public void J14_J27_CockpitDisplaysAndStatusPageShowThePlanesValues()
+    {
+        Fly();
+        Ready("SolMotor3d");
+        Do("click FLY");
+        Do("wait 20");
+        string Text(string name) => GameObject.Find(name).GetComponent<TextMesh>().text;
+        string Label(string name) => GameObject.Find(name).GetComponent<GUIText>().text;
+        Assert.InRange(Ucak.KnotHizi, 20, 149.4f);
+        Assert.Equal(("0 mt", Mathf.Round(Ucak.KnotHizi) + " knots", "0°"), (Text("Altitude3dText"), Text("Speed3dText"), Text("Pitch3dText")));
+        string left = Mathf.Round(Ucak.SolBenzin) + " lt";
+        Assert.True(Ucak.SolBenzin < 19990);
+        Assert.Equal((left, "20000 lt", left, "20000 lt"), (Text("SolBenzin3dText"), Text("SagBenzin3dText"), Label("LFuelYazi"), Label("RFuelYazi")));
+        Assert.Equal(Mathf.Round(Ucak.SolBenzin + Ucak.SagBenzin) + " lt", Label("TotalFuelYazi"));
+        Assert.Equal(("ON", "OFF", "ON", "OFF"), (Text("SolMotorST3dText"), Text("SagMotorST3dText"), Label("LStatYazi"), Label("RStatYazi")));
+        Assert.Equal(("100 %", "100 %", "0"), (Text("SolYag3dText"), Label("ROilYazi"), Text("FlightPoint3dText")));
+        Assert.Equal(("670 mt", "670 mt"), (Text("TotalDistance3dText"), Label("TotalDistanceYazi")));
+        Assert.Equal(Mathf.Round(Ucak.Mesafem) + " mt", Label("RemainingYazi"));
+        Assert.NotEqual("670 mt", Text("RemainingDistance3dText"));
     }
 
     [Fact]

@@ -142,6 +142,8 @@ public class HelicopterTests : Game
         Assert.True(Shown("MissionCompleteDlg") && Shown("MissionCompleteOK"));
         Assert.Equal("10/10", GameObject.Find("MissionScore").GetComponent<GUIText>().text);
         Assert.Equal(0, Time.timeScale);
+        Do("click MissionCompleteOK");
+        Assert.True(Logged("VideoRecorder: recording stopped") && Logged("VideoRecorder: sharing the recording") && Logged("loaded level 0"));
     }
 
     [Fact]
@@ -155,5 +157,7 @@ public class HelicopterTests : Game
         Assert.True(Shown("DLG_GameOver") && Shown("Exit"));
         Assert.False(Shown("MissionCompleteDlg"));
         Assert.Equal(0, Time.timeScale);
+        Do("click Exit");
+        Assert.True(Logged("loaded level 0"));
     }
 }

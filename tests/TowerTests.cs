@@ -25,7 +25,6 @@ public class TowerTests : FlightGame
 
     void RadioOn()
     {
-        Ucak.FlightPoint = 0;
         Do("pinch 40");
         Do("tap APU");
         Do("tap Radio3dSwitch");
@@ -296,27 +295,58 @@ public class TowerTests : FlightGame
         Assert.True(Shown("DLG_GameOver") && Time.timeScale == 0);
     }
 
-    [Fact]
-    public void J36_NoseGearFailureCrashesFastOrCompletesTheMissionAfterASafeStop()
+    /// <summary>Failure 18: on the wheels on the runway nothing happens; the gear raised and lowered in the air leaves the nose gear up; back on the runway at the given speed, holding the nose up.</summary>
+    void NoseGearUpOnTheRunway(float speed)
     {
         Fly();
-        Ucak.SorunOlsunmu = true;
-        Ucak.SorunNumarasi = 18;
-        Body.velocity = new Vector3(0, 0, 60);
-        Do("move B787 -660 2 1000");
-        Do("wait 1.5");
-        Assert.True(Of<ParticleEmitter>("Parcacik01").emit);
-        Do("wait 3");
-        Assert.True(Shown("DLG_GameOver") && !Ucak.OyunOyna);
-
-        Fly();
+        Ready("SolMotor3d");
         Ucak.SorunOlsunmu = true;
         Ucak.SorunNumarasi = 18;
         Do("move B787 -660 0.5 1000");
         Do("wait 11");
-        Assert.True(Shown("MissionCompleteDlg") && Shown("MissionCompleteOK"));
+        Assert.False(Shown("MissionCompleteDlg") || Of<ParticleEmitter>("Parcacik01").emit);
+        Cruise(-660, 300, 1000, 0);
+        Do("wait 0.1");
+        Do("click InisTakimlari");
+        Do("click InisTakimlari");
+        Assert.Equal("Down", Ucak.InisTakimlari);
+        Assert.False(Ucak.InisTakimiN);
+        Do("tilt 0 0.5");
+        Cruise(-660, 1, 1000, speed);
+        Do("wait 1");
+        Assert.Equal(0, Plane.transform.eulerAngles.x, 1);
+        Assert.False(Of<ParticleEmitter>("Parcacik01").emit);
+        Do("tilt 0 0");
+    }
+
+    [Fact]
+    public void J36_NoseGearFailureLandedSlowRestsOnTheNoseAndCompletesTheMission()
+    {
+        NoseGearUpOnTheRunway(10);
+        Do("wait 1");
+        Assert.Equal(4, Plane.transform.eulerAngles.x, 1);
+        Assert.True(Ucak.Irtifa < 1 && Of<ParticleEmitter>("Parcacik01").emit);
+        Do("press Frenler");
+        Do("wait 9");
+        Assert.False(Shown("MissionCompleteDlg"));
+        Do("wait 1");
+        Assert.True(Shown("MissionCompleteDlg") && Shown("MissionCompleteOK") && !Ucak.OyunOyna);
         Do("click MissionCompleteOK");
         Assert.True(Logged("loaded level 0"));
+    }
+
+    [Fact]
+    public void J36_NoseGearFailureNoseDownFastIsFireAndGameOverWhoseExitLeavesForTheMenu()
+    {
+        NoseGearUpOnTheRunway(60);
+        Do("wait 1");
+        Assert.True(Of<ParticleEmitter>("UcakKazaAtesi").emit && Of<ParticleEmitter>("Parcacik01").emit);
+        Do("wait 3");
+        Assert.True(Shown("DLG_GameOver") && Shown("Exit") && Time.timeScale == 0);
+        Do("click Exit");
+        Assert.True(Logged("VideoRecorder: recording stopped") && Logged("VideoRecorder: sharing the recording") && Logged("loaded level 0"));
+        Do("wait 1");
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Theory]

@@ -18,6 +18,9 @@ public class Ucak : MonoBehaviour
 	public AudioClip FrenSesi, Nefes, Patlama, SpoilerAcik, SpoilerKapali, TaksiIzniIste;
 	public AudioClip TaksiIzniVer, UcuyorzPersonel, VerdimGitti, WindShear, YakitYukleyin, YanginAlarmiSesi;
 	public AudioClip TelsizKonusmasi1, TelsizKonusmasi2, TelsizKonusmasi3;
+	public TextMesh Altitude3dText, Speed3dText, SolBenzin3dText, SagBenzin3dText, ToplamBenzin3dText, SolMotorST3dText, SagMotorST3dText;
+	public TextMesh SolYag3dText, SagYag3dText, FlightPoint3dText, TotalDistance3dText, RemainingDistance3dText, Pitch3dText, Roll3dText;
+	public GUIText LFuelYazi, RFuelYazi, TotalFuelYazi, LOilYazi, ROilYazi, LStatYazi, RStatYazi, TotalDistanceYazi, RemainingYazi;
 
 	public virtual void Start ()
 	{
@@ -47,6 +50,7 @@ public class Ucak : MonoBehaviour
 		SagHidrolikYagSeviyesi = 100;
 		HidrolikYagDamlasin = false;
 		DogruPistmi = false;
+		FlightPoint = 0;
 		if (AnaMenu.CockpitModeSetting == "3d") KokpitModu = "3D";
 		else KokpitModu = "2D";
 		if (AnaMenu.StartPosition == 1) Yerlestir(TaksiPosX, TaksiPosZ, TaksiRotY);
@@ -54,6 +58,7 @@ public class Ucak : MonoBehaviour
 		if (SorunOlsunmu) SorunNumarasi = Random.Range(1, 19);
 		else SorunNumarasi = 0;
 		BilgileriGuncelle();
+		Yaz(TotalDistance3dText, TotalDistanceYazi, Mathf.Round(Mesafem) + " mt");
 	}
 
 	void Yerlestir (float x, float z, float rotY)
@@ -67,10 +72,35 @@ public class Ucak : MonoBehaviour
 		Irtifa = transform.position.y;
 		KnotHizi = rigidbody.velocity.magnitude * 1.943844f;
 		Mesafem = Vector3.Distance(new Vector3(transform.position.x, 0, transform.position.z), new Vector3(LandPosX, 0, LandPosZ));
+		Altitude3dText.text = Mathf.Round(Irtifa) + " mt";
+		Speed3dText.text = Mathf.Round(KnotHizi) + " knots";
+		Yaz(SolBenzin3dText, LFuelYazi, Mathf.Round(SolBenzin) + " lt");
+		Yaz(SagBenzin3dText, RFuelYazi, Mathf.Round(SagBenzin) + " lt");
+		Yaz(ToplamBenzin3dText, TotalFuelYazi, Mathf.Round(SolBenzin + SagBenzin) + " lt");
+		Yaz(SolMotorST3dText, LStatYazi, SolMotor ? "ON" : "OFF");
+		Yaz(SagMotorST3dText, RStatYazi, SagMotor ? "ON" : "OFF");
+		Yaz(SolYag3dText, LOilYazi, Mathf.Round(SolHidrolikYagSeviyesi) + " %");
+		Yaz(SagYag3dText, ROilYazi, Mathf.Round(SagHidrolikYagSeviyesi) + " %");
+		Yaz(RemainingDistance3dText, RemainingYazi, Mathf.Round(Mesafem) + " mt");
+		FlightPoint3dText.text = FlightPoint.ToString();
+		Pitch3dText.text = (int)Mathf.Round(-Aci(transform.eulerAngles.x)) + "°";
+		Roll3dText.text = (int)Mathf.Round(Aci(transform.eulerAngles.z)) + "°";
+	}
+
+	static void Yaz (TextMesh yazi3d, GUIText yazi, string deger)
+	{
+		yazi3d.text = deger;
+		yazi.text = deger;
+	}
+
+	static float Aci (float aci)
+	{
+		return aci > 180 ? aci - 360 : aci;
 	}
 
 	public virtual void Update ()
 	{
+		if (SorunNumarasi == 18 && InisTakimlari == "Up") InisTakimiN = false;
 		BilgileriGuncelle();
 		float yakit = (0.5f + ItisHizi / 10000f) * Time.deltaTime;
 		if (SolMotor && SolBenzin > 0) SolBenzin = Mathf.Max(0, SolBenzin - yakit);
@@ -84,12 +114,12 @@ public class Ucak : MonoBehaviour
 
 	public virtual void FixedUpdate ()
 	{
-		if (!OyunOyna) return;
 		Rigidbody govde = rigidbody;
-		if ((SolMotor && SolBenzin > 0) || (SagMotor && SagBenzin > 0)) govde.AddForce(transform.forward * ItisHizi);
 		float knot = govde.velocity.magnitude * 1.943844f;
 		KaldirmaKuvveti = Mathf.Min(KaldirmaKuvveti + Time.deltaTime, (knot / 150) * (knot / 150));
 		govde.AddForce(Vector3.up * (Mathf.Min(KaldirmaKuvveti, 1) * govde.mass * -Physics.gravity.y));
+		if (!OyunOyna) return;
+		if ((SolMotor && SolBenzin > 0) || (SagMotor && SagBenzin > 0)) govde.AddForce(transform.forward * ItisHizi);
 
 		if (Input.acceleration.y > 0.1f) Dumen = "Yuksel";
 		else if (Input.acceleration.y < -0.1f) Dumen = "Alcal";
@@ -98,12 +128,13 @@ public class Ucak : MonoBehaviour
 		float hedefYunus = 0;
 		if (Dumen == "Yuksel" && (!yerde || knot >= 150)) hedefYunus = 10;
 		if (Dumen == "Alcal" && !yerde) hedefYunus = -10;
+		if (yerde && !InisTakimiN && Dumen != "Yuksel") hedefYunus = -4;
 		float hedefYatis = 0;
 		if (!yerde) hedefYatis = Mathf.Clamp(-Input.acceleration.x * 60, -30, 30);
 
 		Vector3 aci = transform.eulerAngles;
-		float yunus = Yaklas(aci.x > 180 ? 360 - aci.x : -aci.x, hedefYunus, 5 * Time.deltaTime);
-		float yatis = Yaklas(aci.z > 180 ? aci.z - 360 : aci.z, hedefYatis, 10 * Time.deltaTime);
+		float yunus = Yaklas(-Aci(aci.x), hedefYunus, 5 * Time.deltaTime);
+		float yatis = Yaklas(Aci(aci.z), hedefYatis, 10 * Time.deltaTime);
 		transform.eulerAngles = new Vector3(-yunus, aci.y - yatis * 0.1f * Time.deltaTime, yatis);
 		if (KaldirmaKuvveti >= 1) govde.velocity = transform.forward * govde.velocity.magnitude;
 	}

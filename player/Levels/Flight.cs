@@ -11,7 +11,7 @@ using UnityEngine;
 /// </summary>
 public static class Flight
 {
-    /// <summary>The player's plane (named for AnaMenu.UcakTipi, e.g. "B787"): Ucak, Rigidbody, AudioSource, child "B787CL".</summary>
+    /// <summary>The player's plane (named for AnaMenu.UcakTipi, e.g. "B787"): Ucak, Rigidbody, AudioSource, the body "B787CL" (a trigger) and the main wheels "AnaTekerler" it rests on.</summary>
     public static GameObject Plane;
     /// <summary>"KameraCockpit", the 3D cockpit camera (child of the plane, KameraKontrol on it).</summary>
     public static Camera Cockpit;
@@ -69,7 +69,8 @@ public static class Flight
         body.drag = 0.02f;
         Plane.AddComponent<AudioSource>();
         Build.Script<Ucak>(Plane);
-        Build.Box(Build.Obj("B787CL", 0, 0, 0, Plane), 8, 1, 40);
+        Build.Box(Build.Obj("B787CL", 0, 0, 0, Plane), 8, 1, 40, true);
+        Build.Box(Build.Obj("AnaTekerler", 0, 0, 0, Plane), 8, 1, 2);
 
         Cockpit = Build.Cam("KameraCockpit", true, 0, 3, 21, Plane);
         Cockpit.transform.localEulerAngles = new Vector3(19, 0, 0);
@@ -120,7 +121,7 @@ public static class Flight
             Build.Obj(fire, 0, 0, 0, Plane).AddComponent<ParticleEmitter>();
 
         Build.Gui("DLG_GameOver", false);
-        Build.Gui("Exit", false);
+        Build.Script<KameraGecisleri>(Build.Gui("Exit", false).gameObject, "KameraExitExitButonu");
         Build.Gui("MissionCompleteDlg", false);
         Build.Script<MissionCompleteSys>(Build.Gui("MissionCompleteOK", false).gameObject, "Sahne" + Mission(level));
     }

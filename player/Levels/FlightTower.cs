@@ -134,12 +134,14 @@ public static class FlightTower
         }
     }
 
-    /// <summary>Crosswind, the nose-gear sensor (OnTekerKazaSenaryosu), the wheel sensor (TekerlekFren) and the touchdown trigger.</summary>
+    /// <summary>
+    /// Crosswind, the nose-gear sensor (OnTekerKazaSenaryosu: clear of the runway on the wheels, on it when the nose is down), the wheel sensor (TekerlekFren) and the touchdown trigger (below the cockpit's line of sight).
+    /// </summary>
     [FlightPart]
     static void Hazards()
     {
         Build.Script<CaprazRuzgar>(Build.Obj("CaprazRuzgar"));
-        GameObject nose = Build.Obj("OnTekerTetikleyici", 0, -0.5f, 18, Flight.Plane);
+        GameObject nose = Build.Obj("OnTekerTetikleyici", 0, -0.1f, 18, Flight.Plane);
         Build.Box(nose, 2, 0.4f, 2, true);
         for (int i = 1; i <= 3; i++)
             Build.Obj("Parcacik0" + i, 0, 0, 0, nose).AddComponent<ParticleEmitter>();
@@ -154,6 +156,6 @@ public static class FlightTower
         wheels.Parcacik = Build.Obj("TekerDumani", 0, 0, 0, sensor).AddComponent<ParticleSystem>();
         wheels.Atesler = CrashFire;
         GameOver(wheels);
-        Trigger("PistYakalayici2", Flight.Landing, 500, 1, new Vector3(60, 4, 1000));
+        Trigger("PistYakalayici2", Flight.Landing, 500, 0, new Vector3(60, 4, 1000));
     }
 }

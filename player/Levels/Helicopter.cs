@@ -23,6 +23,7 @@ public static class Helicopter
         heli.AddComponent<VideoRecorderPlugin>();
         foreach (string name in new[] { "PervanaKok", "PervanaTorque", "SolKol", "SagKol", "FokusKubu" })
             Build.Obj(name, 0, 1, 0, heli);
+        GameObject.Find("FokusKubu").AddComponent<VideoRecorderPlugin>();
         foreach (string name in new[] { "SolDuman", "SagDuman" })
             Build.Obj(name, 0, 2, -1, heli).AddComponent<ParticleSystem>();
         foreach (string name in new[] { "BeaconLightUst", "BeaconLightAlt", "NavLightSol", "NavLightSag", "LandingIsik", "CockpitIsik" })
@@ -78,8 +79,10 @@ public static class Helicopter
         GameObject pad = Build.Obj("VarisObjesi", 0, 0, 340);
         Build.Box(pad, 20, 0.5f, 20, true).center = new Vector3(0, 0.25f, 0);
         Build.Script<HelikopterVarisNoktasi>(pad);
-        foreach (string name in new[] { "MissionCompleteDlg", "MissionCompleteOK", "DLG_GameOver", "Exit" })
+        foreach (string name in new[] { "MissionCompleteDlg", "DLG_GameOver" })
             Build.Gui(name, false);
+        foreach (string name in new[] { "MissionCompleteOK", "Exit" })
+            Build.Script<KameraGecisleri>(Build.Gui(name, false).gameObject, "KameraExitExitButonu");
         Build.Label("MissionScore", "", false);
         Build.Obj("UcakKazaAtesi").AddComponent<ParticleEmitter>();
 
