@@ -53,7 +53,7 @@ public sealed class Player
     {
         shown = "";
         GameObject go = null;
-        if (verb is "click" or "press" or "release" or "tap" or "move" or "show" && args.Length > 0)
+        if (verb is "click" or "press" or "release" or "tap" or "move" || verb is "show" && args.Length > 0)
         {
             go = GameObject.Find(args[0]);
             if (go == null) return $"no object named '{args[0]}'";

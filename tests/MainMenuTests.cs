@@ -93,6 +93,7 @@ public class MainMenuTests : Game
         Assert.True(Shown("DLG_Exit") && Shown("ExitYes") && Shown("ExitNo"));
         Assert.False(Shown("Flight") || Shown("Options") || Shown("Exit") || Shown("AnaMenuThemeBn"));
         Assert.StartsWith("error:", Player.Execute("click Flight"));
+        Assert.Equal("error: missing argument in 'tap'\n", Player.Execute("tap"));
         Do("key Escape");
         Assert.False(Shown("DLG_Exit"));
         Assert.True(Shown("Flight") && Shown("Exit"));

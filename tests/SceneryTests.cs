@@ -213,5 +213,11 @@ public class SceneryTests : FlightGame
         Do("move B787 -660.2 0.5 -200");
         Do("wait 1.5");
         Assert.InRange(bar.position.y, 3, 3.06f);
+
+        AkilliNesneler turn = Of<AkilliNesneler>("Radar");
+        (turn.Aksiyon, turn.Yon, turn.Deger) = (AksiyonTarzi.Birkerelik, YonTarzi.YNegatif, 3);
+        radar.eulerAngles = new Vector3(0, 10, 0);
+        Do("wait 0.2");
+        Assert.Equal(0, radar.eulerAngles.y, 1);
     }
 }

@@ -150,6 +150,18 @@ public class TowerTests : FlightGame
         }
     }
 
+    [Fact]
+    public void J32_WithTheAirportPlanesOffTheBarrierStillStartsTheFailure()
+    {
+        (AnaMenu.AirportPlanes, AnaMenu.ParcacikSistemiOlsunmu) = ("Hayir", 1);
+        Fly();
+        (Ucak.SorunOlsunmu, Ucak.SorunNumarasi) = (true, 14);
+        Cruise(-660, 3000, 19700);
+        Do("wait 3");
+        AnaMenu.AirportPlanes = "Evet";
+        Assert.True(Of<ParticleEmitter>("MotorAlevi").emit && Logged("sound MotorAriza"));
+    }
+
     [Theory]
     [InlineData(24, "UcakA400M", 46000)]
     [InlineData(11, "Ucak787", 50000)]
@@ -199,6 +211,12 @@ public class TowerTests : FlightGame
         Assert.Equal((LightType.Directional, 0.3f), (light.type, light.intensity));
         Assert.False(Shown("Frenler"));
         Assert.Equal("HgNoIdle", Gui("HizGostergesi").texture.name);
+        Do("move B787 -660 20 1000");
+        Do("wait 0.1");
+        Plane.transform.eulerAngles = new Vector3(350, 30, 0);
+        Do("move B787 -660 40 1000");
+        Do("wait 0.02");
+        Assert.Equal((0, 0), (Mathf.Round(Plane.transform.eulerAngles.y), Mathf.Round(Plane.transform.eulerAngles.z)));
         Do("move B787 0 10 2000");
         Do("wait 0.1");
         Assert.Equal("Park airplane to green arrow parking area", Text("BilgiYazisi"));
@@ -266,6 +284,20 @@ public class TowerTests : FlightGame
         Assert.InRange(at.y - Plane.transform.position.y, -151, 151);
         Do("wait 1");
         Assert.NotEqual(at.z, clones[0].transform.position.z);
+
+        KlonUcak clone = clones[0].GetComponent<KlonUcak>();
+        Assert.Null(Build.Mat("Trafik" + clone.UcakTipim).mainTexture);
+        Assert.True(clone.renderer.material == clone.UcakMateryali && clone.UcakMateryali.mainTexture != null);
+        foreach (int way in new[] { 0, 1 })
+        {
+            clone.UcusYonu = way;
+            float z = clone.transform.position.z;
+            Engine.FrameTime = 0.01f;
+            Do("wait 1");
+            Engine.FrameTime = 0.02f;
+            Assert.Equal(way == 0 ? -50 : 550, clone.transform.position.z - z, 1);
+            Assert.Equal(180 - 180 * way, clone.transform.eulerAngles.y, 1);
+        }
     }
 
     [Fact]

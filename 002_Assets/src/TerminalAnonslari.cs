@@ -174,8 +174,10 @@ public class TerminalAnonslari : MonoBehaviour {
 		yield return new WaitForSeconds (21);
 		if (Ucak.Irtifa < 300) {
 			AnonsSec ();
-		} else
+		} else {
+			BinalariYokEt ();
 			Destroy (gameObject);
+		}
 		yield return new WaitForSeconds (7);
 		if (Ucak.Irtifa < 300) {
 			AnonsSec ();

@@ -28,6 +28,7 @@ namespace UnityEngine
         public Shader shader;
         public Material() { }
         public Material(string name) { this.name = name; }
+        public Material(Material source) : this(source.name) { shader = source.shader; textures = new Dictionary<string, Texture>(source.textures); }
         public void SetTexture(string propertyName, Texture texture) => textures[propertyName] = texture;
         public Texture GetTexture(string propertyName) => textures.TryGetValue(propertyName, out Texture t) ? t : null;
         public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }

@@ -43,7 +43,7 @@ public class Pusula : MonoBehaviour
 			else
 			{
 				Vector3 aci = transform.localEulerAngles;
-				aci.z = UcakModel.transform.localEulerAngles.z - PusulaYonu;
+				aci.z = 0f - UcakModel.transform.localEulerAngles.z + PusulaYonu;
 				transform.localEulerAngles = aci;
 			}
 		}

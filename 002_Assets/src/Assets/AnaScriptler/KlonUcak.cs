@@ -122,12 +122,12 @@ public class KlonUcak : MonoBehaviour
         if (UcusYonu == 0)
         {
             int a = 180;
-            Quaternion vece = transform.rotation;
+            Vector3 vece = transform.eulerAngles;
             vece.y = a;
-            transform.rotation = vece;
+            transform.eulerAngles = vece;
 
 
-            float reha = transform.position.z - (1);
+            float reha = transform.position.z - Time.deltaTime * (50);
             Vector3 veca = transform.position;
             veca.z = reha;
             transform.position = veca;
@@ -135,21 +135,21 @@ public class KlonUcak : MonoBehaviour
         else
         {
             int a = 0;
-            Quaternion vece = transform.rotation;
+            Vector3 vece = transform.eulerAngles;
             vece.y = a;
-            transform.rotation = vece;
+            transform.eulerAngles = vece;
 
 
             if(UcakTipim == "HelikopterHava")
             {
-                float reha = transform.position.z + Time.fixedDeltaTime * (250);
+                float reha = transform.position.z + Time.deltaTime * (250);
                 Vector3 veca = transform.position;
                 veca.z = reha;
                 transform.position = veca;
             }
             else
             {
-                float reha = transform.position.z + Time.fixedDeltaTime * (550);
+                float reha = transform.position.z + Time.deltaTime * (550);
                 Vector3 veca = transform.position;
                 veca.z = reha;
                 transform.position = veca;
@@ -159,6 +159,7 @@ public class KlonUcak : MonoBehaviour
     }
     public void DeriDegistir()
     {
+        UcakMateryali = renderer.material = new Material(UcakMateryali);
 
         if (UcakTipim == "UcakMD11")
         {

@@ -204,7 +204,7 @@ public class Berzah : MonoBehaviour {
 			UnityEngine.Object.Destroy(Dag1);
 			UnityEngine.Object.Destroy(Dag2);
 			UnityEngine.Object.Destroy(Dag3);
-			if (AnaMenu.ParcacikSistemiOlsunmu == 1)
+			if (AnaMenu.ParcacikSistemiOlsunmu == 1 && AnaMenu.AirportPlanes == "Evet")
 			{
 				if (!International)
 				{

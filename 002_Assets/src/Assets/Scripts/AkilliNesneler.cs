@@ -29,7 +29,7 @@ public class AkilliNesneler : MonoBehaviour
 
 	private void AciAyarla (int Eksen, float YeniDeger) {
 		Vector3 Acilar = Nesne.transform.eulerAngles;
-		Acilar[Eksen] = YeniDeger;
+		Acilar[Eksen] = Mathf.Clamp(YeniDeger, BaslangicDegeri, BitisDegeri);
 		Nesne.transform.eulerAngles = Acilar;
 	}
 

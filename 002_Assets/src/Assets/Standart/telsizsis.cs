@@ -442,7 +442,7 @@ public class TelsizSys : MonoBehaviour {
 					
 				Ucak.FlightPoint -= 50;
 				}
-				else{
+				else if(TelsizBn4.text != string.Empty){
 			
 			KameraSimgesi.enabled = false;
 			TelsizModel3d.renderer.enabled = false;
@@ -458,6 +458,7 @@ public class TelsizSys : MonoBehaviour {
 				
 				yield return new WaitForSeconds(3);
 				TelsizModel3d.renderer.enabled = true;
+				if(AnaMenu.GameMode == "STD")
 				KameraSimgesi.enabled = true;
 			BilgiYazisi.text = string.Empty;
 				

@@ -225,9 +225,9 @@ if ( Ucak.Mesafem > 45000 && Ucak.Irtifa > 3500)
 }//on mouse down
 		
 		public virtual void OtoPilotDevreDisiC () {
-		if (!audio.isPlaying && Ucak.OtomatikPilot == true)
+		if (Ucak.OtomatikPilot == true)
 		{
-		audio.PlayOneShot(OtoPilotDevreDisi);
+		if (!audio.isPlaying) audio.PlayOneShot(OtoPilotDevreDisi);
 		Ucak.OtomatikPilot = false;
 		}
 		}//function

@@ -52,10 +52,10 @@ public virtual IEnumerator OnTriggerExit(Collider Nesne){
 		if (Ucak.Irtifa > 1){	
 		FrenPedallari.enabled = false;
 		int z = 0;
-		Quaternion temp_rotation;
-		temp_rotation = UcakModel.transform.rotation;
+		Vector3 temp_rotation;
+		temp_rotation = UcakModel.transform.eulerAngles;
 		temp_rotation.y = z;
-		UcakModel.transform.rotation = temp_rotation;
+		UcakModel.transform.eulerAngles = temp_rotation;
 		KokpitIsigi.type = LightType.Directional;
 		KokpitIsigi.intensity = 0.3f;
 		
@@ -75,8 +75,8 @@ public virtual IEnumerator OnTriggerEnter(Collider Nesne){
 	if (AnaMenu.WLanguage == "Turkce") {BilgiYazisi.text = "Ucagi yesil okla gosterilen yere parket";} else {BilgiYazisi.text = "Park airplane to green arrow parking area";}
 	
 	if (InisKonusmasi == false){
-	yield return new WaitForSeconds(20);
 	InisKonusmasi = true;
+	yield return new WaitForSeconds(20);
 	UcakModel.SendMessage("RastgeleTelsizKonusmasi");
 			}}
 			

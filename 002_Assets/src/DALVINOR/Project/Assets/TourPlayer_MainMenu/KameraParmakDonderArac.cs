@@ -25,7 +25,7 @@ public class KameraParmakDonderArac : MonoBehaviour
         EkranDikey = Screen.height / 4;
     }
 
-    public virtual void FixedUpdate()
+    public virtual void Update()
     {
         bool etkin = true;
         try

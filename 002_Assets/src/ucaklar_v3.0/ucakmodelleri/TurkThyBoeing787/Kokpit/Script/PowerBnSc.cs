@@ -173,8 +173,11 @@ public class PowerBnSc : MonoBehaviour
 					else
 					{
 						Ucak.PowerStatus = false;
-						UcakModel.SendMessage("SesDugmeSesiMerdane");
-						UcakModel.SendMessage("ApuOFFCal");
+						if (AnaMenu.SesVarmi == 1)
+						{
+							UcakModel.SendMessage("SesDugmeSesiMerdane");
+							UcakModel.SendMessage("ApuOFFCal");
+						}
 						if (AnaMenu.UcakTipi == "UcakA400M")
 						{
 							EkranMateryali.SetTexture("_MainTex", (Texture)Resources.Load("A400MKokpitB", typeof(Texture)));
