@@ -31,8 +31,7 @@ public class FlapKontrol : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		var yyyh0 = true;
-		if (is3d == yyyh0 && !KameraKontrol.DokunmaKilidi && Ucak.KokpitModu == "3D")
+		if (is3d == true && !KameraKontrol.DokunmaKilidi && Ucak.KokpitModu == "3D")
 		{
 			var ray = Kamera.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(ray, out hit) && Input.GetMouseButtonDown(0) && hit.collider.name == "Flaps3d")

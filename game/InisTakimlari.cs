@@ -71,7 +71,6 @@ public class InisTakimlari : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (Time.timeScale == 1 && Ucak.Irtifa > 1 && !(NesneKimligi == "InisTakimiON") && !(NesneKimligi == "InisTakimiSAG") && !(NesneKimligi == "InisTakimiSOL") && Ucak.OyunOyna && (Ucak.SolMotor || Ucak.SagMotor) && !(NesneKimligi != "InisTakimlari") && is3d && !KameraKontrol.DokunmaKilidi && Ucak.KokpitModu == "3D")
 		{
 			Ray ray = Kamera.ScreenPointToRay(Input.mousePosition);
@@ -180,9 +179,9 @@ public class InisTakimlari : MonoBehaviour
 						SolInisTakimi.animation.CrossFade("InisAnimasyonuL");
 						SagInisTakimi.animation["InisAnimasyonuR"].speed = 1f;
 						SagInisTakimi.animation.CrossFade("InisAnimasyonuR");
-						if (Ucak.SorunOlsunmu == flag && Ucak.SorunNumarasi == 18)
+						if (Ucak.SorunOlsunmu == true && Ucak.SorunNumarasi == 18)
 						{
-							if (BirkerelikKapanmaIzni == flag)
+							if (BirkerelikKapanmaIzni == true)
 							{
 								OnInisTakimi.animation["InisOnAnimasyonuO"].speed = 1f;
 								OnInisTakimi.animation.CrossFade("InisOnAnimasyonuO");
@@ -194,7 +193,7 @@ public class InisTakimlari : MonoBehaviour
 							OnInisTakimi.animation["InisOnAnimasyonuO"].speed = 1f;
 							OnInisTakimi.animation.CrossFade("InisOnAnimasyonuO");
 						}
-						if (MotorKorumaAcikmi == flag && AnaMenu.UcakTipi != "UcakA400M" && AnaMenu.UcakTipi != "UcakA380" && AnaMenu.UcakTipi != "UcakF16")
+						if (MotorKorumaAcikmi == true && AnaMenu.UcakTipi != "UcakA400M" && AnaMenu.UcakTipi != "UcakA380" && AnaMenu.UcakTipi != "UcakF16")
 						{
 							MotorKorumasi.animation["MotorKorumasi"].normalizedTime = 0.9f;
 							MotorKorumasi.animation["MotorKorumasi"].speed = -1f;
@@ -345,7 +344,6 @@ public class InisTakimlari : MonoBehaviour
 
 	public virtual IEnumerator OnMouseDown()
 	{
-		bool flag = true;
 		if (Time.timeScale == 1 && Ucak.Irtifa > 1 && !(NesneKimligi == "InisTakimiON") && !(NesneKimligi == "InisTakimiSAG") && !(NesneKimligi == "InisTakimiSOL") && Ucak.OyunOyna && (Ucak.SolMotor || Ucak.SagMotor) && !(NesneKimligi != "InisTakimlari"))
 		{
 			UcakModel.SendMessage("LandingGearCal");
@@ -449,9 +447,9 @@ public class InisTakimlari : MonoBehaviour
 				SolInisTakimi.animation.CrossFade("InisAnimasyonuL");
 				SagInisTakimi.animation["InisAnimasyonuR"].speed = 1f;
 				SagInisTakimi.animation.CrossFade("InisAnimasyonuR");
-				if (Ucak.SorunOlsunmu == flag && Ucak.SorunNumarasi == 18)
+				if (Ucak.SorunOlsunmu == true && Ucak.SorunNumarasi == 18)
 				{
-					if (BirkerelikKapanmaIzni == flag)
+					if (BirkerelikKapanmaIzni == true)
 					{
 						OnInisTakimi.animation["InisOnAnimasyonuO"].speed = 1f;
 						OnInisTakimi.animation.CrossFade("InisOnAnimasyonuO");
@@ -463,7 +461,7 @@ public class InisTakimlari : MonoBehaviour
 					OnInisTakimi.animation["InisOnAnimasyonuO"].speed = 1f;
 					OnInisTakimi.animation.CrossFade("InisOnAnimasyonuO");
 				}
-				if (MotorKorumaAcikmi == flag && AnaMenu.UcakTipi != "UcakA400M" && AnaMenu.UcakTipi != "UcakA380" && AnaMenu.UcakTipi != "UcakF16")
+				if (MotorKorumaAcikmi == true && AnaMenu.UcakTipi != "UcakA400M" && AnaMenu.UcakTipi != "UcakA380" && AnaMenu.UcakTipi != "UcakF16")
 				{
 					MotorKorumasi.animation["MotorKorumasi"].normalizedTime = 0.9f;
 					MotorKorumasi.animation["MotorKorumasi"].speed = -1f;

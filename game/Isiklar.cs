@@ -83,36 +83,33 @@ public class Isiklar : MonoBehaviour
 		{
 			Ucak.IsikLanding=true;
 			if (AnaMenu.UcakTipi=="UcakA400M")
-			{int x= 400;
+			{
 			 Vector3 v3 = BnLanding3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 400;
 			 BnLanding3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak787")
-			{int x= 388;
+			{
 			 Vector3 v3 = BnLanding3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 388;
 			 BnLanding3d.transform.localEulerAngles = v3;
 			}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 			{	
-			 int x= 80;
 			 Vector3 v3 = BnLanding3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 80;
 			 BnLanding3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak747")
-			{int x= 315;
+			{
 			 Vector3 v3 = BnLanding3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 315;
 			 BnLanding3d.transform.localEulerAngles = v3;
-			 x=0;
 			 v3 = BnLanding3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 0;
 			 BnLanding3d.transform.localEulerAngles = v3;
-			 x=0;
 			 v3 = BnLanding3d.transform.localEulerAngles;
-			 v3.z = x;
+			 v3.z = 0;
 			 BnLanding3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi == "UcakA380")	BnLanding3d.transform.localEulerAngles = new Vector3(350.6f, 242.16f, 171.85f);
@@ -129,36 +126,33 @@ public class Isiklar : MonoBehaviour
 		{
 			Ucak.IsikLanding=false;
 			if (AnaMenu.UcakTipi=="UcakA400M")
-			{int x= 330;
+			{
 			 Vector3 v3 = BnLanding3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 330;
 			 BnLanding3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak787")
-			{float x= 388-72.5f;
+			{
 			 Vector3 v3 = BnLanding3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 388-72.5f;
 			 BnLanding3d.transform.localEulerAngles = v3;
 			}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 			{	
-			 int x= 0;
 			 Vector3 v3 = BnLanding3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 0;
 			 BnLanding3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak747")
-			{int x= -180;
+			{
 			 Vector3 v3 = BnLanding3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = -180;
 			 BnLanding3d.transform.localEulerAngles = v3;
-			 x=180;
 			 v3 = BnLanding3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 180;
 			 BnLanding3d.transform.localEulerAngles = v3;
-			 x=180;
 			 v3 = BnLanding3d.transform.localEulerAngles;
-			 v3.z = x;
+			 v3.z = 180;
 			 BnLanding3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="UcakA380")	BnLanding3d.transform.localEulerAngles = new Vector3(356.89f, 125.19f, 192.02f);
@@ -179,36 +173,33 @@ public class Isiklar : MonoBehaviour
 		{
 			Ucak.IsikTail=true;
 			if (AnaMenu.UcakTipi=="UcakA400M")
-			{int x= 400;
+			{
 			 Vector3 v3 = BnTail3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 400;
 			 BnTail3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak787")
-			{int x= 388;
+			{
 			 Vector3 v3 = BnTail3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 388;
 			 BnTail3d.transform.localEulerAngles = v3;
 			}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 			{	
-			 int x= 80;
 			 Vector3 v3 = BnTail3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 80;
 			 BnTail3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak747")
-			{int x= 315;
+			{
 			 Vector3 v3 = BnTail3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 315;
 			 BnTail3d.transform.localEulerAngles = v3;
-			 x=0;
 			 v3 = BnTail3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 0;
 			 BnTail3d.transform.localEulerAngles = v3;
-			 x=0;
 			 v3 = BnTail3d.transform.localEulerAngles;
-			 v3.z = x;
+			 v3.z = 0;
 			 BnTail3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi == "UcakA380")
@@ -228,36 +219,33 @@ public class Isiklar : MonoBehaviour
 		{
 			Ucak.IsikTail=false;
 			if (AnaMenu.UcakTipi=="UcakA400M")
-			{int x= 330;
+			{
 			 Vector3 v3 = BnTail3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 330;
 			 BnTail3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak787")
-			{float x= 388-72.5f;
+			{
 			 Vector3 v3 = BnTail3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 388-72.5f;
 			 BnTail3d.transform.localEulerAngles = v3;
 			}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 			{	
-			 int x= 0;
 			 Vector3 v3 = BnTail3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 0;
 			 BnTail3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak747")
-			{int x= -180;
+			{
 			 Vector3 v3 = BnTail3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = -180;
 			 BnTail3d.transform.localEulerAngles = v3;
-			 x=180;
 			 v3 = BnTail3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 180;
 			 BnTail3d.transform.localEulerAngles = v3;
-			 x=180;
 			 v3 = BnTail3d.transform.localEulerAngles;
-			 v3.z = x;
+			 v3.z = 180;
 			 BnTail3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="UcakA380")	BnTail3d.transform.localEulerAngles = new Vector3(351.81f, 126.96f, 190.71f);
@@ -279,36 +267,33 @@ public class Isiklar : MonoBehaviour
 		{
 			Ucak.IsikWings=true;
 			if (AnaMenu.UcakTipi=="UcakA400M")
-			{int x= 400;
+			{
 			 Vector3 v3 = BnWings3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 400;
 			 BnWings3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak787")
-			{int x= 388;
+			{
 			 Vector3 v3 = BnWings3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 388;
 			 BnWings3d.transform.localEulerAngles = v3;
 			}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 			{	
-			 int x= 80;
 			 Vector3 v3 = BnWings3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 80;
 			 BnWings3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak747")
-			{int x= 315;
+			{
 			 Vector3 v3 = BnWings3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 315;
 			 BnWings3d.transform.localEulerAngles = v3;
-			 x=0;
 			 v3 = BnWings3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 0;
 			 BnWings3d.transform.localEulerAngles = v3;
-			 x=0;
 			 v3 = BnWings3d.transform.localEulerAngles;
-			 v3.z = x;
+			 v3.z = 0;
 			 BnWings3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="UcakA380")	BnWings3d.transform.localEulerAngles = new Vector3(353.86f, 243.3f, 168);
@@ -326,38 +311,35 @@ public class Isiklar : MonoBehaviour
 		{
 			Ucak.IsikWings=false;
 			if (AnaMenu.UcakTipi=="UcakA400M")
-			{int x= 330;
+			{
 			 Vector3 v3 = BnWings3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 330;
 			 BnWings3d.transform.localEulerAngles = v3;
 			}
 				
 			if (AnaMenu.UcakTipi=="Ucak787")
-			{float x= 388-72.5f;
+			{
 			 Vector3 v3 = BnWings3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 388-72.5f;
 			 BnWings3d.transform.localEulerAngles = v3;
 			}
 					
 			if (AnaMenu.UcakTipi=="Ucak737")
 			{	
-			 int x= 0;
 			 Vector3 v3 = BnWings3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 0;
 			 BnWings3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak747")
-			{int x= -180;
+			{
 			 Vector3 v3 = BnWings3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = -180;
 			 BnWings3d.transform.localEulerAngles = v3;
-			 x=180;
 			 v3 = BnWings3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 180;
 			 BnWings3d.transform.localEulerAngles = v3;
-			 x=180;
 			 v3 = BnWings3d.transform.localEulerAngles;
-			 v3.z = x;
+			 v3.z = 180;
 			 BnWings3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="UcakA380")	BnWings3d.transform.localEulerAngles = new Vector3(352.78f, 121.92f, 191.39f);
@@ -380,65 +362,58 @@ public class Isiklar : MonoBehaviour
 			Ucak.IsikCockpit=true;
 			CockpitIsik.enabled = true;
 			if (AnaMenu.UcakTipi=="UcakA400M")
-			{int x= 400;
+			{
 			 Vector3 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 400;
 			 BnCockpit3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak787")
-			{int x= 388;
+			{
 			 Vector3 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 388;
 			 BnCockpit3d.transform.localEulerAngles = v3;
 			}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 			{	
-			 int x= 80;
 			 Vector3 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 80;
 			 BnCockpit3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak747")
-			{int x= 315;
+			{
 			 Vector3 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 315;
 			 BnCockpit3d.transform.localEulerAngles = v3;
-			 x=0;
 			 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 0;
 			 BnCockpit3d.transform.localEulerAngles = v3;
-			 x=0;
 			 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.z = x;
+			 v3.z = 0;
 			 BnCockpit3d.transform.localEulerAngles = v3;
 			}
 	
 			if (AnaMenu.UcakTipi=="UcakA380")
-			{float x= 346.4f;
+			{
 			 Vector3 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 346.4f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
-			 x=231.66f;
 			 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 231.66f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
-			 x=173.68f;
 			 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.z= x;
+			 v3.z= 173.68f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="UcakF16")
-			{float x= 404.9f;
+			{
 			 Vector3 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 404.9f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
-			 x=115.16f;
 			 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 115.16f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
-			 x=303.64f;
 			 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.z= x;
+			 v3.z= 303.64f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
 			}
 			
@@ -454,67 +429,60 @@ public class Isiklar : MonoBehaviour
 			Ucak.IsikCockpit=false;
 			CockpitIsik.enabled = false;
 			if (AnaMenu.UcakTipi=="UcakA400M")
-			{int x= 330;
+			{
 			 Vector3 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 330;
 			 BnCockpit3d.transform.localEulerAngles = v3;
 			}
 				
 			if (AnaMenu.UcakTipi=="Ucak787")
-			{float x= 388-72.5f;
+			{
 			 Vector3 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 388-72.5f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
 			}
 					
 			if (AnaMenu.UcakTipi=="Ucak737")
 			{	
-			 int x= 0;
 			 Vector3 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 0;
 			 BnCockpit3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak747")
-			{int x= -180;
+			{
 			 Vector3 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = -180;
 			 BnCockpit3d.transform.localEulerAngles = v3;
-			 x=180;
 			 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 180;
 			 BnCockpit3d.transform.localEulerAngles = v3;
-			 x=180;
 			 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.z = x;
+			 v3.z = 180;
 			 BnCockpit3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="UcakA380")
-			{float x= 356.63f;
+			{
 			 Vector3 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 356.63f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
-			 x=129.17f;
 			 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 129.17f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
-			 x=194.59f;
 			 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.z= x;
+			 v3.z= 194.59f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
 			}
 				
 			if (AnaMenu.UcakTipi=="UcakF16")
-			{float x= 316.87f;
+			{
 			 Vector3 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 316.87f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
-			 x=66.44f;
 			 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 66.44f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
-			 x=302.52f;
 			 v3 = BnCockpit3d.transform.localEulerAngles;
-			 v3.z= x;
+			 v3.z= 302.52f;
 			 BnCockpit3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="UcakMD11")	BnCockpit3d.transform.localEulerAngles = new Vector3(0, 0, 0);
@@ -531,48 +499,42 @@ public class Isiklar : MonoBehaviour
 		{
 			Ucak.IsikCabin=true;
 			if (AnaMenu.UcakTipi=="UcakA400M")
-			{int x= 290;
+			{
 			 Vector3 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 290;
 			 BnCabin3d.transform.localEulerAngles = v3;
-			 x=330;
 			 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 330;
 			 BnCabin3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak787")
-			{float x= -38.7f;
+			{
 			 Vector3 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = -38.7f;
 			 BnCabin3d.transform.localEulerAngles = v3;
-			 int z= 287;
 			 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.y = z;
+			 v3.y = 287;
 			 BnCabin3d.transform.localEulerAngles = v3;
-			 z= 70;
 			 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.z= z;
+			 v3.z= 70;
 			 BnCabin3d.transform.localEulerAngles = v3;
 			}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 			{	
-			 int x= 80;
 			 Vector3 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 80;
 			 BnCabin3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak747")
-			{int x= 315;
+			{
 			 Vector3 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 315;
 			 BnCabin3d.transform.localEulerAngles = v3;
-			 x=0;
 			 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 0;
 			 BnCabin3d.transform.localEulerAngles = v3;
-			 x=0;
 			 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.z= x;
+			 v3.z= 0;
 			 BnCabin3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="UcakA380")	BnCabin3d.transform.localEulerAngles = new Vector3(380, 0, 0);
@@ -587,49 +549,43 @@ public class Isiklar : MonoBehaviour
 		{
 			Ucak.IsikCabin=false;
 			if (AnaMenu.UcakTipi=="UcakA400M")
-			{float x= 253;
+			{
 			 Vector3 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 253;
 			 BnCabin3d.transform.localEulerAngles = v3;
-			 x=32.5f;
 			 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 32.5f;
 			 BnCabin3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak787")
-			{float x= 30.2f;
+			{
 			 Vector3 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 30.2f;
 			 BnCabin3d.transform.localEulerAngles = v3;
-			 float z= 287-27.5f;
 			 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.y = z;
+			 v3.y = 287-27.5f;
 			 BnCabin3d.transform.localEulerAngles = v3;
-			 z= 70;
 			 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.z= z;
+			 v3.z= 70;
 			 BnCabin3d.transform.localEulerAngles = v3;
 			}
 				
 			if (AnaMenu.UcakTipi=="Ucak737")
 			{	
-			 int x= 00;
 			 Vector3 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 00;
 			 BnCabin3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak747")
-			{int x= -180;
+			{
 			 Vector3 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = -180;
 			 BnCabin3d.transform.localEulerAngles = v3;
-			 x=180;
 			 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 180;
 			 BnCabin3d.transform.localEulerAngles = v3;
-			 x=180;
 			 v3 = BnCabin3d.transform.localEulerAngles;
-			 v3.z= x;
+			 v3.z= 180;
 			 BnCabin3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="UcakA380")	BnCabin3d.transform.localEulerAngles = new Vector3(315.72f, 0, 0);
@@ -648,48 +604,42 @@ public class Isiklar : MonoBehaviour
 		{
 			Ucak.IsikBeacon=true;
 			if (AnaMenu.UcakTipi=="UcakA400M")
-			{int x= 332;
+			{
 			 Vector3 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 332;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
-			 x=290;
 			 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 290;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak787")
-			{float x= -38.7f;
+			{
 			 Vector3 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = -38.7f;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
-			 int z= 287;
 			 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.y = z;
+			 v3.y = 287;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
-			 z= 70;
 			 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.z= z;
+			 v3.z= 70;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
 			}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 			{	
-			 int x= 80;
 			 Vector3 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 80;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak747")
-			{int x= 315;
+			{
 			 Vector3 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 315;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
-			 x=0;
 			 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 0;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
-			 x=0;
 			 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.z= x;
+			 v3.z= 0;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="UcakA380")	BnBeaNav3d.transform.localEulerAngles = new Vector3(380, 0, 0);
@@ -706,48 +656,42 @@ public class Isiklar : MonoBehaviour
 		{
 			Ucak.IsikBeacon=false;
 			if (AnaMenu.UcakTipi=="UcakA400M")
-			{int x= 30;
+			{
 			 Vector3 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 30;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
-			 x=254;
 			 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 254;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak787")
-			{float x= 30.2f;
+			{
 			 Vector3 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 30.2f;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
-			 float z= 287-27.5f;
 			 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.y = z;
+			 v3.y = 287-27.5f;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
-			 z= 70;
 			 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.z= z;
+			 v3.z= 70;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
 			}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 			{
-			 int x= 0;
 			 Vector3 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = 0;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="Ucak747")
-			{int x= -180;
+			{
 			 Vector3 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.x = x;
+			 v3.x = -180;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
-			 x=180;
 			 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.y = x;
+			 v3.y = 180;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
-			 x=180;
 			 v3 = BnBeaNav3d.transform.localEulerAngles;
-			 v3.z= x;
+			 v3.z= 180;
 			 BnBeaNav3d.transform.localEulerAngles = v3;
 			}
 			if (AnaMenu.UcakTipi=="UcakA380")	BnBeaNav3d.transform.localEulerAngles = new Vector3(315.72f, 0, 0);
@@ -776,49 +720,45 @@ public class Isiklar : MonoBehaviour
 		{
 		RudderValve=true;
 		if (AnaMenu.UcakTipi=="UcakA400M")
-				{int x= 57;
+				{
 				 Vector3 v3 = BnRudder3d.transform.localEulerAngles;
-				 v3.z = x;
+				 v3.z = 57;
 				 BnRudder3d.transform.localEulerAngles = v3;
 				}
 			if (AnaMenu.UcakTipi=="Ucak787")
-				{int x= 388;
+				{
 				 Vector3 v3 = BnRudder3d.transform.localEulerAngles;
-				 v3.x = x;
+				 v3.x = 388;
 				 BnRudder3d.transform.localEulerAngles = v3;
 				}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 				{	
-				 int x= 18;
 				 Vector3 v3 = BnRudder3d.transform.localEulerAngles;
-				 v3.x = x;
+				 v3.x = 18;
 				 BnRudder3d.transform.localEulerAngles = v3;
-				 x=3;
 				 v3 = BnRudder3d.transform.localEulerAngles;
-				 v3.y = x;
+				 v3.y = 3;
 				 BnRudder3d.transform.localEulerAngles = v3;
-				 x=171;
 				 v3 = BnRudder3d.transform.localEulerAngles;
-				 v3.z = x;
+				 v3.z = 171;
 				 BnRudder3d.transform.localEulerAngles = v3;
 				}
 			if (AnaMenu.UcakTipi=="Ucak747")
-				{float x= 0.16655f;
+				{
 				 Vector3 v3 = BnRudder3d.transform.localPosition;
-				 v3.y = x;
+				 v3.y = 0.16655f;
 				 BnRudder3d.transform.localPosition = v3;
-				 x=0.04494f;
 				 v3 = BnRudder3d.transform.localPosition;
-				 v3.z = x;
+				 v3.z = 0.04494f;
 				 BnRudder3d.transform.localPosition = v3;
 				}
 			if (AnaMenu.UcakTipi=="UcakA380") BnRudder3d.transform.localEulerAngles = new Vector3(380, 0, 0);
 			if (AnaMenu.UcakTipi=="UcakF16")	BnRudder3d.transform.localEulerAngles = new Vector3(353.54f, -360, -360);
 			if (AnaMenu.UcakTipi=="UcakMD11") BnRudder3d.transform.localEulerAngles = new Vector3(30, 180, 180);
 			if (AnaMenu.UcakTipi=="UcakCrj1000")
-				{float x= -0.00252f;
+				{
 				 Vector3 v3 = BnRudder3d.transform.localPosition;
-				 v3.y = x;
+				 v3.y = -0.00252f;
 				 BnRudder3d.transform.localPosition = v3;
 				}
 				
@@ -833,49 +773,45 @@ public class Isiklar : MonoBehaviour
 		{
 		RudderValve=false;
 		if (AnaMenu.UcakTipi=="UcakA400M")
-				{int x= 121;
+				{
 				 Vector3 v3 = BnRudder3d.transform.localEulerAngles;
-				 v3.z = x;
+				 v3.z = 121;
 				 BnRudder3d.transform.localEulerAngles = v3;
 				}
 			if (AnaMenu.UcakTipi=="Ucak787")
-				{float x= 388-72.5f;
+				{
 				 Vector3 v3 = BnRudder3d.transform.localEulerAngles;
-				 v3.x = x;
+				 v3.x = 388-72.5f;
 				 BnRudder3d.transform.localEulerAngles = v3;
 				}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 				{	
-				 float x= 18;
 				 Vector3 v3 = BnRudder3d.transform.localEulerAngles;
-				 v3.x = x;
+				 v3.x = 18;
 				 BnRudder3d.transform.localEulerAngles = v3;
-				 x=0;
 				 v3 = BnRudder3d.transform.localEulerAngles;
-				 v3.y = x;
+				 v3.y = 0;
 				 BnRudder3d.transform.localEulerAngles = v3;
-				 x=12.6f;
 				 v3 = BnRudder3d.transform.localEulerAngles;
-				 v3.z = x;
+				 v3.z = 12.6f;
 				 BnRudder3d.transform.localEulerAngles = v3;
 				}
 			if (AnaMenu.UcakTipi=="Ucak747")
-				{float x= 0.1649989f;
+				{
 				 Vector3 v3 = BnRudder3d.transform.localPosition;
-				 v3.y = x;
+				 v3.y = 0.1649989f;
 				 BnRudder3d.transform.localPosition = v3;
-				 x=0.05264932f;
 				 v3 = BnRudder3d.transform.localPosition;
-				 v3.z = x;
+				 v3.z = 0.05264932f;
 				 BnRudder3d.transform.localPosition = v3;
 				}
 			if (AnaMenu.UcakTipi=="UcakA380") BnRudder3d.transform.localEulerAngles = new Vector3(315.72f, 0, 0);
 			if (AnaMenu.UcakTipi=="UcakF16")	BnRudder3d.transform.localEulerAngles = new Vector3(288.37f, -180, -180);
 			if (AnaMenu.UcakTipi=="UcakMD11") BnRudder3d.transform.localEulerAngles = new Vector3(0, 0, 0);
 			if (AnaMenu.UcakTipi=="UcakCrj1000")
-				{float x= 0.00159f;
+				{
 				 Vector3 v3 = BnRudder3d.transform.localPosition;
-				 v3.y = x;
+				 v3.y = 0.00159f;
 				 BnRudder3d.transform.localPosition = v3; 
 				}
 				
@@ -892,49 +828,45 @@ public class Isiklar : MonoBehaviour
 		{
 		 ElevatorValve=true;
 		if (AnaMenu.UcakTipi=="UcakA400M")
-				{int x= 57;
+				{
 				 Vector3 v3 = BnElevator3d.transform.localEulerAngles;
-				 v3.z = x;
+				 v3.z = 57;
 				 BnElevator3d.transform.localEulerAngles = v3;
 				}
 			if (AnaMenu.UcakTipi=="Ucak787")
-				{int x= 388;
+				{
 				 Vector3 v3 = BnElevator3d.transform.localEulerAngles;
-				 v3.x = x;
+				 v3.x = 388;
 				 BnElevator3d.transform.localEulerAngles = v3;
 				}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 				{	
-				 int x= 18;
 				 Vector3 v3 = BnElevator3d.transform.localEulerAngles;
-				 v3.x = x;
+				 v3.x = 18;
 				 BnElevator3d.transform.localEulerAngles = v3;
-				 x=3;
 				 v3 = BnElevator3d.transform.localEulerAngles;
-				 v3.y = x;
+				 v3.y = 3;
 				 BnElevator3d.transform.localEulerAngles = v3;
-				 x=171;
 				 v3 = BnElevator3d.transform.localEulerAngles;
-				 v3.z = x;
+				 v3.z = 171;
 				 BnElevator3d.transform.localEulerAngles = v3;
 				}
 			if (AnaMenu.UcakTipi=="Ucak747")
-				{float x= 0.16655f;
+				{
 				 Vector3 v3 = BnElevator3d.transform.localPosition;
-				 v3.y = x;
+				 v3.y = 0.16655f;
 				 BnElevator3d.transform.localPosition = v3;
-				 x=0.04494f;
 				 v3 = BnElevator3d.transform.localPosition;
-				 v3.z = x;
+				 v3.z = 0.04494f;
 				 BnElevator3d.transform.localPosition = v3;
 				}
 			if (AnaMenu.UcakTipi=="UcakA380") BnElevator3d.transform.localEulerAngles = new Vector3(380, 0, 0);
 			if (AnaMenu.UcakTipi=="UcakF16") BnElevator3d.transform.localEulerAngles = new Vector3(353.54f, -360, -360);		
 			if (AnaMenu.UcakTipi=="UcakMD11") BnElevator3d.transform.localEulerAngles = new Vector3(30, 180, 180);
 			if (AnaMenu.UcakTipi=="UcakCrj1000")
-				{float x= -0.00252f;
+				{
 				 Vector3 v3 = BnElevator3d.transform.localPosition;
-				 v3.y = x;
+				 v3.y = -0.00252f;
 				 BnElevator3d.transform.localPosition = v3;
 				}
 				
@@ -948,49 +880,45 @@ public class Isiklar : MonoBehaviour
 		{
 		ElevatorValve=false;
 		if (AnaMenu.UcakTipi=="UcakA400M")
-				{int x= 121;
+				{
 				 Vector3 v3 = BnElevator3d.transform.localEulerAngles;
-				 v3.z = x;
+				 v3.z = 121;
 				 BnElevator3d.transform.localEulerAngles = v3;
 				}
 			if (AnaMenu.UcakTipi=="Ucak787")
-				{float x= 388-72.5f;
+				{
 				 Vector3 v3 = BnElevator3d.transform.localEulerAngles;
-				 v3.x = x;
+				 v3.x = 388-72.5f;
 				 BnElevator3d.transform.localEulerAngles = v3;
 				}	
 			if (AnaMenu.UcakTipi=="Ucak737")
 				{	
-				 float x= 18;
 				 Vector3 v3 = BnElevator3d.transform.localEulerAngles;
-				 v3.x = x;
+				 v3.x = 18;
 				 BnElevator3d.transform.localEulerAngles = v3;
-				 x=0;
 				 v3 = BnElevator3d.transform.localEulerAngles;
-				 v3.y = x;
+				 v3.y = 0;
 				 BnElevator3d.transform.localEulerAngles = v3;
-				 x=12.6f;
 				 v3 = BnElevator3d.transform.localEulerAngles;
-				 v3.z = x;
+				 v3.z = 12.6f;
 				 BnElevator3d.transform.localEulerAngles = v3;
 				}
 			if (AnaMenu.UcakTipi=="Ucak747")
-				{float x= 0.1649989f;
+				{
 				 Vector3 v3 = BnElevator3d.transform.localPosition;
-				 v3.y = x;
+				 v3.y = 0.1649989f;
 				 BnElevator3d.transform.localPosition = v3;
-				 x=0.05264932f;
 				 v3 = BnElevator3d.transform.localPosition;
-				 v3.z = x;
+				 v3.z = 0.05264932f;
 				 BnElevator3d.transform.localPosition = v3;
 				}
 			if (AnaMenu.UcakTipi=="UcakA380") BnElevator3d.transform.localEulerAngles = new Vector3(315.72f, 0, 0);
 			if (AnaMenu.UcakTipi=="UcakF16") BnElevator3d.transform.localEulerAngles = new Vector3(288.37f, -180, -180);		
 			if (AnaMenu.UcakTipi=="UcakMD11") BnElevator3d.transform.localEulerAngles = new Vector3(0, 0, 0);
 			if (AnaMenu.UcakTipi=="UcakCrj1000")
-				{float x= 0.0016f;
+				{
 				 Vector3 v3 = BnElevator3d.transform.localPosition;
-				 v3.y = x;
+				 v3.y = 0.0016f;
 				 BnElevator3d.transform.localPosition = v3;
 				}
 				 
@@ -1058,9 +986,9 @@ public class Isiklar : MonoBehaviour
 		{
 		FireAlarm1=true;
 		if (AnaMenu.UcakTipi=="UcakA400M")
-				{int x= 65;
+				{
 				 Vector3 v3 = BnFireAlarm13d.transform.localEulerAngles;
-				 v3.z = x;
+				 v3.z = 65;
 				 BnFireAlarm13d.transform.localEulerAngles = v3;
 				}
 		if (AnaMenu.UcakTipi=="Ucak787")
@@ -1082,9 +1010,9 @@ public class Isiklar : MonoBehaviour
 		{
 		FireAlarm1=false;
 		if (AnaMenu.UcakTipi=="UcakA400M")
-				{int x= 240;
+				{
 				 Vector3 v3 = BnFireAlarm13d.transform.localEulerAngles;
-				 v3.z = x;
+				 v3.z = 240;
 				 BnFireAlarm13d.transform.localEulerAngles = v3;
 				}
 		if (AnaMenu.UcakTipi=="Ucak787")
@@ -1107,9 +1035,9 @@ public class Isiklar : MonoBehaviour
 		{
 		FireAlarm2=true;
 		if (AnaMenu.UcakTipi=="UcakA400M")
-				{int x= 300;
+				{
 				 Vector3 v3 = BnFireAlarm23d.transform.localEulerAngles;
-				 v3.z = x;
+				 v3.z = 300;
 				 BnFireAlarm23d.transform.localEulerAngles = v3;
 				}
 		if (AnaMenu.UcakTipi=="Ucak787")
@@ -1130,9 +1058,9 @@ public class Isiklar : MonoBehaviour
 		{
 		FireAlarm2=false;
 		if (AnaMenu.UcakTipi=="UcakA400M")
-				{int x= 127;
+				{
 				 Vector3 v3 = BnFireAlarm23d.transform.localEulerAngles;
-				 v3.z = x;
+				 v3.z = 127;
 				 BnFireAlarm23d.transform.localEulerAngles = v3;
 				}
 		if (AnaMenu.UcakTipi=="Ucak787")
@@ -1151,8 +1079,7 @@ public class Isiklar : MonoBehaviour
 	}
 	public virtual void	YanginAlarmiDenetle()
 		{
-		bool True=true;
-		if (Ucak.Irtifa<1 && FireAlarm1==True && FireAlarm2==True)
+		if (Ucak.Irtifa<1 && FireAlarm1==true && FireAlarm2==true)
 			{
 				UcakModel.SendMessage("YanginAlarmiSesiCal");
 				if (AnaMenu.WLanguage=="Turkce") InfoYazi.text = "Yangin Alarmi Verildi\nUCUS IPTAL EDILDI !!!"; else InfoYazi.text = "Fire Alarm Activated\nFLIGHT CANCELLED !!!"; 

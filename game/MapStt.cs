@@ -23,8 +23,7 @@ public class MapStt : MonoBehaviour {
 	public GUIText RStatYazi;
 	public GUIText LStatYazi;
 	public IEnumerator OnMouseDown (){
-		bool a = true;
-		if(Time.timeScale == 1 &&Ucak.PowerStatus == a && Ucak.OyunOyna==a )if(Ucak.BMode == a){
+		if(Time.timeScale == 1 &&Ucak.PowerStatus == true && Ucak.OyunOyna==true )if(Ucak.BMode == true){
 			HaritaStat.texture = BnMapStatB;
 			Ucak.BMode = false;
 			if(AnaMenu.SesVarmi == 1)UcakModel.SendMessage("SesDugmeSesiMerdane");

@@ -22,8 +22,7 @@ public class MotorHizi : MonoBehaviour
 
   public virtual IEnumerator OnMouseDown()
   {
-    bool sy = true;
-    if (Ucak.PowerIlkAcildi == sy && Time.timeScale == 1f && Ucak.OyunOyna == sy && (Ucak.SolBenzin > 0 || Ucak.SagBenzin > 0) && (Ucak.SolMotor == sy || Ucak.SagMotor == sy))
+    if (Ucak.PowerIlkAcildi == true && Time.timeScale == 1f && Ucak.OyunOyna == true && (Ucak.SolBenzin > 0 || Ucak.SagBenzin > 0) && (Ucak.SolMotor == true || Ucak.SagMotor == true))
     {
       string nesneKimligi = this.NesneKimligi;
       if (nesneKimligi == "IDLE")
@@ -152,14 +151,13 @@ public class MotorHizi : MonoBehaviour
   private void GazKoluAcisiniAyarla(int aci)
   {
     Vector3 localEulerAngles = this.GazKolu.transform.localEulerAngles;
-    localEulerAngles.x = (float) aci;
+    localEulerAngles.x = aci;
     this.GazKolu.transform.localEulerAngles = localEulerAngles;
   }
 
   public virtual void ItisGucuAyarla()
   {
-    bool flag = true;
-    if (Ucak.SolMotor == flag && Ucak.SagMotor == flag)
+    if (Ucak.SolMotor == true && Ucak.SagMotor == true)
     {
       string motorHizi = Ucak.MotorHizi;
       if (motorHizi == "IDLE")
@@ -186,7 +184,7 @@ public class MotorHizi : MonoBehaviour
           Ucak.ItisHizi = 30000;
       }
     }
-    else if (Ucak.SolMotor == flag && !Ucak.SagMotor)
+    else if (Ucak.SolMotor == true && !Ucak.SagMotor)
     {
       string motorHizi = Ucak.MotorHizi;
       if (motorHizi == "IDLE")
@@ -213,7 +211,7 @@ public class MotorHizi : MonoBehaviour
           Ucak.ItisHizi = 12500;
       }
     }
-    else if (!Ucak.SolMotor && Ucak.SagMotor == flag)
+    else if (!Ucak.SolMotor && Ucak.SagMotor == true)
     {
       string motorHizi = Ucak.MotorHizi;
       if (motorHizi == "IDLE")

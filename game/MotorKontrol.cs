@@ -432,9 +432,9 @@ void Update(){
 	
 	if (NesneKimligi == "SolPervane") {		// LEFT FAN CCW
 		if (Ucak.SolMotor == true && Ucak.SolBenzin > 0) {
-				string sari = Ucak.MotorHizi;
+				string motorHizi = Ucak.MotorHizi;
 			
-				if (sari == "IDLE"){	// Birinci
+				if (motorHizi == "IDLE"){	// Birinci
 				Vector3 SolFanAcisi = SolFan.transform.localEulerAngles;
 				SolFanAcisi.z = SolFanAcisi.z+1;
 				SolFan.transform.localEulerAngles = SolFanAcisi; 
@@ -453,7 +453,7 @@ void Update(){
 					}
 				}
 				} 
-				else if (sari == "WALK"){	// Ikinci
+				else if (motorHizi == "WALK"){	// Ikinci
 				Vector3 SolFanAcisi = SolFan.transform.localEulerAngles;
 				SolFanAcisi.z = SolFanAcisi.z+5;
 				SolFan.transform.localEulerAngles = SolFanAcisi;	
@@ -480,7 +480,7 @@ void Update(){
 					}
 				}
 				}
-				else if (sari == "RUN"){	// Ucuncu
+				else if (motorHizi == "RUN"){	// Ucuncu
 				Vector3 SolFanAcisi = SolFan.transform.localEulerAngles;
 				SolFanAcisi.z = SolFanAcisi.z+7;
 				SolFan.transform.localEulerAngles = SolFanAcisi;			
@@ -499,7 +499,7 @@ void Update(){
 					}
 				}
 				}
-				else if (sari == "FLY"){	// Dorduncu
+				else if (motorHizi == "FLY"){	// Dorduncu
 				Vector3 SolFanAcisi = SolFan.transform.localEulerAngles;
 				SolFanAcisi.z = SolFanAcisi.z+10;
 				SolFan.transform.localEulerAngles = SolFanAcisi;
@@ -527,8 +527,8 @@ void Update(){
 	// RIGHT FAN CW	
 	if (NesneKimligi == "SagPervane") {
 		if (Ucak.SagMotor == true && Ucak.SagBenzin > 0) {
-				string kirmizi = Ucak.MotorHizi;
-				if (kirmizi == "IDLE"){	// Birinci
+				string motorHizi = Ucak.MotorHizi;
+				if (motorHizi == "IDLE"){	// Birinci
 				Vector3 SagFanAcisi = SagFan.transform.localEulerAngles;
 				SagFanAcisi.z = SagFanAcisi.z-1;
 				SagFan.transform.localEulerAngles = SagFanAcisi; 
@@ -546,7 +546,7 @@ void Update(){
 					audio.minDistance = audio.minDistance + 1;
 					}
 				}
-				} else if (kirmizi == "WALK"){	// Ikinci
+				} else if (motorHizi == "WALK"){	// Ikinci
 				Vector3 SagFanAcisi = SagFan.transform.localEulerAngles;
 				SagFanAcisi.z = SagFanAcisi.z-5;
 				SagFan.transform.localEulerAngles = SagFanAcisi;	
@@ -572,7 +572,7 @@ void Update(){
 					audio.minDistance = audio.minDistance + 1;
 					}
 				}
-				} else if (kirmizi == "RUN"){	// Ucuncu
+				} else if (motorHizi == "RUN"){	// Ucuncu
 				Vector3 SagFanAcisi = SagFan.transform.localEulerAngles;
 				SagFanAcisi.z = SagFanAcisi.z-7;
 				SagFan.transform.localEulerAngles = SagFanAcisi;			
@@ -590,7 +590,7 @@ void Update(){
 					audio.minDistance = audio.minDistance + 1;
 					}
 				}
-				} else if (kirmizi == "FLY"){	// Dorduncu
+				} else if (motorHizi == "FLY"){	// Dorduncu
 				Vector3 SagFanAcisi = SagFan.transform.localEulerAngles;
 				SagFanAcisi.z = SagFanAcisi.z-10;
 				SagFan.transform.localEulerAngles = SagFanAcisi;			

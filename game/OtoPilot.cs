@@ -82,108 +82,90 @@ if ( Ucak.Mesafem > 45000 && Ucak.Irtifa > 3500)
 		Ucak.OtoPistStb = true;
 		
 	if (AnaMenu.UcakTipi == "UcakA400M") {
-				int ny	= -50;		
-				Vector3 temp_rotation;
-				temp_rotation = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation.y = ny;	
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation;		}
+				Vector3 aciY;
+				aciY = OtoPistSabitleyici.transform.localEulerAngles;
+				aciY.y = -50;	
+				OtoPistSabitleyici.transform.localEulerAngles = aciY;		}
 				
 		if (AnaMenu.UcakTipi == "Ucak787") {
-				float ny	= 84.3f;		
-				Vector3 temp_rotation;
-				temp_rotation = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation.y = ny;	
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation;		}
+				Vector3 aciY;
+				aciY = OtoPistSabitleyici.transform.localEulerAngles;
+				aciY.y = 84.3f;	
+				OtoPistSabitleyici.transform.localEulerAngles = aciY;		}
 				
 		if (AnaMenu.UcakTipi == "Ucak737") {
-				float nx	= 329.8f;		
-				Vector3 temp_rotation;
-				temp_rotation = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation.x = nx;	
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation;		
-				float ny	= 78.4f;	
-				Vector3 temp_rotation2;
-				temp_rotation2 = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation2.y = ny;	
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation2;		
-				int nz	= 294;	
-				Vector3 temp_rotation3;
-				temp_rotation3 = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation3.z = nz;	
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation3;}
+				Vector3 aciX;
+				aciX = OtoPistSabitleyici.transform.localEulerAngles;
+				aciX.x = 329.8f;	
+				OtoPistSabitleyici.transform.localEulerAngles = aciX;		
+				Vector3 aciY;
+				aciY = OtoPistSabitleyici.transform.localEulerAngles;
+				aciY.y = 78.4f;	
+				OtoPistSabitleyici.transform.localEulerAngles = aciY;		
+				Vector3 aciZ;
+				aciZ = OtoPistSabitleyici.transform.localEulerAngles;
+				aciZ.z = 294;	
+				OtoPistSabitleyici.transform.localEulerAngles = aciZ;}
 				
 		if (AnaMenu.UcakTipi == "Ucak747") {
-				float nx = 1.23f;
-				Vector3 temp_rotation;
-				temp_rotation = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation.x = nx;
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation;
-				int ny = 274;
-				Vector3 temp_rotation2;
-				temp_rotation2 = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation2.y = ny;
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation2;	
-				float nz = 343.1f;
-				Vector3 temp_rotation3;
-				temp_rotation3 = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation3.z = nz;
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation3;		}
+				Vector3 aciX;
+				aciX = OtoPistSabitleyici.transform.localEulerAngles;
+				aciX.x = 1.23f;
+				OtoPistSabitleyici.transform.localEulerAngles = aciX;
+				Vector3 aciY;
+				aciY = OtoPistSabitleyici.transform.localEulerAngles;
+				aciY.y = 274;
+				OtoPistSabitleyici.transform.localEulerAngles = aciY;	
+				Vector3 aciZ;
+				aciZ = OtoPistSabitleyici.transform.localEulerAngles;
+				aciZ.z = 343.1f;
+				OtoPistSabitleyici.transform.localEulerAngles = aciZ;		}
 				
 		if (AnaMenu.UcakTipi == "UcakA380") {
-				float nx	= -62.9f;		
-				Vector3 temp_rotation;
-				temp_rotation = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation.x = nx;	
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation;		
-				float ny	= -15.41f;	
-				Vector3 temp_rotation2;
-				temp_rotation2 = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation2.y = ny;	
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation2;		
-				float nz 	= 373.78f;	
-				Vector3 temp_rotation3;
-				temp_rotation3 = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation3.z = nz;	
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation3;}
+				Vector3 aciX;
+				aciX = OtoPistSabitleyici.transform.localEulerAngles;
+				aciX.x = -62.9f;	
+				OtoPistSabitleyici.transform.localEulerAngles = aciX;		
+				Vector3 aciY;
+				aciY = OtoPistSabitleyici.transform.localEulerAngles;
+				aciY.y = -15.41f;	
+				OtoPistSabitleyici.transform.localEulerAngles = aciY;		
+				Vector3 aciZ;
+				aciZ = OtoPistSabitleyici.transform.localEulerAngles;
+				aciZ.z = 373.78f;	
+				OtoPistSabitleyici.transform.localEulerAngles = aciZ;}
 				
 		if (AnaMenu.UcakTipi == "UcakMD11") {
-				float nx	= -40.4f;		
-				Vector3 temp_rotation;
-				temp_rotation = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation.x = nx;	
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation;		
-				int ny	= 0;	
-				Vector3 temp_rotation2;
-				temp_rotation2 = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation2.y = ny;	
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation2;		
-				int nz = 0;	
-				Vector3 temp_rotation3;
-				temp_rotation3 = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation3.z = nz;	
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation3;	
-				float na	= -0.47f;		
-				Vector3 temp_rotation4;
-				temp_rotation4 = OtoPistSabitleyici.transform.localPosition;
-				temp_rotation4.x = na;	
-				OtoPistSabitleyici.transform.localPosition = temp_rotation4;	
-				float nb	= 0.74f;	
-				Vector3 temp_rotation5;
-				temp_rotation5 = OtoPistSabitleyici.transform.localPosition;
-				temp_rotation5.y = nb;	
-				OtoPistSabitleyici.transform.localPosition = temp_rotation5;		
-				float nc	= 1.24f;	
-				Vector3 temp_rotation6;
-				temp_rotation6 = OtoPistSabitleyici.transform.localPosition;
-				temp_rotation6.z = nc;	
-				OtoPistSabitleyici.transform.localPosition = temp_rotation6;}
+				Vector3 aciX;
+				aciX = OtoPistSabitleyici.transform.localEulerAngles;
+				aciX.x = -40.4f;	
+				OtoPistSabitleyici.transform.localEulerAngles = aciX;		
+				Vector3 aciY;
+				aciY = OtoPistSabitleyici.transform.localEulerAngles;
+				aciY.y = 0;	
+				OtoPistSabitleyici.transform.localEulerAngles = aciY;		
+				Vector3 aciZ;
+				aciZ = OtoPistSabitleyici.transform.localEulerAngles;
+				aciZ.z = 0;	
+				OtoPistSabitleyici.transform.localEulerAngles = aciZ;	
+				Vector3 konumX;
+				konumX = OtoPistSabitleyici.transform.localPosition;
+				konumX.x = -0.47f;	
+				OtoPistSabitleyici.transform.localPosition = konumX;	
+				Vector3 konumY;
+				konumY = OtoPistSabitleyici.transform.localPosition;
+				konumY.y = 0.74f;	
+				OtoPistSabitleyici.transform.localPosition = konumY;		
+				Vector3 konumZ;
+				konumZ = OtoPistSabitleyici.transform.localPosition;
+				konumZ.z = 1.24f;	
+				OtoPistSabitleyici.transform.localPosition = konumZ;}
 				
 		if (AnaMenu.UcakTipi == "UcakCrj1000") {
-				int nz	= -45;	
-				Vector3 temp_rotation3;
-				temp_rotation3 = OtoPistSabitleyici.transform.localEulerAngles;
-				temp_rotation3.z = nz;	
-				OtoPistSabitleyici.transform.localEulerAngles = temp_rotation3;}
+				Vector3 aciZ;
+				aciZ = OtoPistSabitleyici.transform.localEulerAngles;
+				aciZ.z = -45;	
+				OtoPistSabitleyici.transform.localEulerAngles = aciZ;}
 		
 		if (AnaMenu.WLanguage == "Turkce") {InfoYazi.text = "Otomatik Pilot" + "\n" + "DEVREDE";} else {InfoYazi.text = "Autopilot" + "\n" + "ACTIVE";}
 		yield return new WaitForSeconds(3);

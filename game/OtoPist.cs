@@ -42,131 +42,110 @@ public class OtoPist : MonoBehaviour
 			
 			if (AnaMenu.UcakTipi == "UcakA400M")
 			{
-				float RotationZAngle = -50;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationZAngle;
+				currentRotation.y = -50;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			
 			if (AnaMenu.UcakTipi == "Ucak787")
 			{
-				float RotationZAngle = 84.3f;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationZAngle;
+				currentRotation.y = 84.3f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			
            	if (AnaMenu.UcakTipi == "Ucak737")
 			{
-				float RotationZAngle = 329.8f;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.x = RotationZAngle;
+				currentRotation.x = 329.8f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = 78.4f;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationZAngle;
+				currentRotation.y = 78.4f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				int RotationAngle = 294;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.z = RotationAngle;
+				currentRotation.z = 294;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			
 			if (AnaMenu.UcakTipi == "Ucak747")
 			{
-				float RotationZAngle = 1.23f;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.x = RotationZAngle;
+				currentRotation.x = 1.23f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				int RotationAngle = 274;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationAngle;
+				currentRotation.y = 274;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = 343.1f;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.z = RotationZAngle;
+				currentRotation.z = 343.1f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			
 			if (AnaMenu.UcakTipi == "UcakA380")
 			{
-				float RotationZAngle = -62.9f;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.x = RotationZAngle;
+				currentRotation.x = -62.9f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = -15.41f;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationZAngle;
+				currentRotation.y = -15.41f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = 373.78f;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.z = RotationZAngle;
+				currentRotation.z = 373.78f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			
 			if (AnaMenu.UcakTipi == "UcakF16")
 			{
-				float RotationZAngle = -21.5f;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.x = RotationZAngle;
+				currentRotation.x = -21.5f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = 67.73f;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationZAngle;
+				currentRotation.y = 67.73f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
 				
-				RotationZAngle = 318.16f;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.z = RotationZAngle;
+				currentRotation.z = 318.16f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			
             if (AnaMenu.UcakTipi == "UcakMD11")
 			{
-				float RotationZAngle = -40.4f;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.x = RotationZAngle;
+				currentRotation.x = -40.4f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = 0;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationZAngle;
+				currentRotation.y = 0;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = 0;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.z = RotationZAngle;
+				currentRotation.z = 0;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = -0.47f;
-				currentRotation = PistOrtalayici3d.transform.localPosition;
-				currentRotation.x = RotationZAngle;
-				PistOrtalayici3d.transform.localPosition = currentRotation;
+				Vector3 konum = PistOrtalayici3d.transform.localPosition;
+				konum.x = -0.47f;
+				PistOrtalayici3d.transform.localPosition = konum;
 				
-				RotationZAngle = 0.74f;
-				currentRotation = PistOrtalayici3d.transform.localPosition;
-				currentRotation.y = RotationZAngle;
-				PistOrtalayici3d.transform.localPosition = currentRotation;
+				konum = PistOrtalayici3d.transform.localPosition;
+				konum.y = 0.74f;
+				PistOrtalayici3d.transform.localPosition = konum;
 				
-				RotationZAngle = 1.24f;
-				currentRotation = PistOrtalayici3d.transform.localPosition;
-				currentRotation.z = RotationZAngle;
-				PistOrtalayici3d.transform.localPosition = currentRotation;
+				konum = PistOrtalayici3d.transform.localPosition;
+				konum.z = 1.24f;
+				PistOrtalayici3d.transform.localPosition = konum;
 			}
 			
 			if (AnaMenu.UcakTipi == "UcakCrj1000")
 			{
-				int RotationAngle = -45;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.z = RotationAngle;
+				currentRotation.z = -45;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			
@@ -187,130 +166,109 @@ public class OtoPist : MonoBehaviour
 			
 			if (AnaMenu.UcakTipi == "UcakA400M")
 			{
-				float RotationZAngle = 53.8f;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationZAngle;
+				currentRotation.y = 53.8f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			
 			if (AnaMenu.UcakTipi == "Ucak787")
 			{
-				int RotationAngle = 0;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationAngle;
+				currentRotation.y = 0;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			
 			if (AnaMenu.UcakTipi == "Ucak737")
 			{
-				int RotationAngle = 32;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.x = RotationAngle;
+				currentRotation.x = 32;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationAngle = 104;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationAngle;
+				currentRotation.y = 104;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationAngle = 294;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.z = RotationAngle;
+				currentRotation.z = 294;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			
 			if (AnaMenu.UcakTipi == "Ucak747")
 			{
-				float RotationZAngle = 16.9f;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.x = RotationZAngle;
+				currentRotation.x = 16.9f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = -6.6f;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationZAngle;
+				currentRotation.y = -6.6f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = -4.4f;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.z = RotationZAngle;
+				currentRotation.z = -4.4f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
             
             if (AnaMenu.UcakTipi == "UcakA380")
 			{
-				float RotationZAngle = 25.07f;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.x = RotationZAngle;
+				currentRotation.x = 25.07f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = 103.34f;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationZAngle;
+				currentRotation.y = 103.34f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = 299.23f;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.z = RotationZAngle;
+				currentRotation.z = 299.23f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			
 			if (AnaMenu.UcakTipi == "UcakF16")
 			{
-				float RotationZAngle = 21.01f;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.x = RotationZAngle;
+				currentRotation.x = 21.01f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = 111.68f;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationZAngle;
+				currentRotation.y = 111.68f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = 317.95f;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.z = RotationZAngle;
+				currentRotation.z = 317.95f;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			
 			if (AnaMenu.UcakTipi == "UcakMD11")
 			{
-				float RotationZAngle = 0;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.x = RotationZAngle;
+				currentRotation.x = 0;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = 0;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.y = RotationZAngle;
+				currentRotation.y = 0;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = 0;
 				currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.z = RotationZAngle;
+				currentRotation.z = 0;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 				
-				RotationZAngle = -0.47f;
-				currentRotation = PistOrtalayici3d.transform.localPosition;
-				currentRotation.x = RotationZAngle;
-				PistOrtalayici3d.transform.localPosition = currentRotation;
+				Vector3 konum = PistOrtalayici3d.transform.localPosition;
+				konum.x = -0.47f;
+				PistOrtalayici3d.transform.localPosition = konum;
 				
-				RotationZAngle = 0.8f;
-				currentRotation = PistOrtalayici3d.transform.localPosition;
-				currentRotation.y = RotationZAngle;
-				PistOrtalayici3d.transform.localPosition = currentRotation;
+				konum = PistOrtalayici3d.transform.localPosition;
+				konum.y = 0.8f;
+				PistOrtalayici3d.transform.localPosition = konum;
 				
-				RotationZAngle = 1.37f;
-				currentRotation = PistOrtalayici3d.transform.localPosition;
-				currentRotation.z = RotationZAngle;
-				PistOrtalayici3d.transform.localPosition = currentRotation;
+				konum = PistOrtalayici3d.transform.localPosition;
+				konum.z = 1.37f;
+				PistOrtalayici3d.transform.localPosition = konum;
 			}
 			
 			if (AnaMenu.UcakTipi == "UcakCrj1000")
 			{
-				int RotationAngle = 45;
 				Vector3 currentRotation = PistOrtalayici3d.transform.localEulerAngles;
-				currentRotation.z = RotationAngle;
+				currentRotation.z = 45;
 				PistOrtalayici3d.transform.localEulerAngles = currentRotation;
 			}
 			

@@ -125,17 +125,15 @@ if(Ucak.SpoilerDurumu=="brk")
 {
 //INE
 if(UcakModel.rigidbody.velocity.z<100) if(Ucak.Irtifa>50){
- var deger1 = UcakModel.transform.position.y - 1;
- var dikey1 = UcakModel.transform.position;
- dikey1.y = deger1;
- UcakModel.transform.position = dikey1;
+ var konum = UcakModel.transform.position;
+ konum.y = UcakModel.transform.position.y - 1;
+ UcakModel.transform.position = konum;
 }
 //HIZIN DUSUSU KONTROL
  if(UcakModel.rigidbody.velocity.z>90){
-   var hiz1 = UcakModel.rigidbody.velocity.z - 0.1f;
-   var hiz2 = UcakModel.rigidbody.velocity;
-   hiz2.z = hiz1;
-   UcakModel.rigidbody.velocity = hiz2;
+   var hiz = UcakModel.rigidbody.velocity;
+   hiz.z = UcakModel.rigidbody.velocity.z - 0.1f;
+   UcakModel.rigidbody.velocity = hiz;
  }
 
  if(UcakModel.rigidbody.velocity.z>30){
