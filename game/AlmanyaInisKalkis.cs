@@ -21,17 +21,17 @@ if (AnaMenu.AirportPlanes != "Evet") {Destroy(this.gameObject);}
 	transform.Translate(Vector3.forward * 30 * Time.deltaTime * 2);
 	
 	if (transform.position.y > 0)
-		{float ny 	= transform.position.y - 0.06f;		
-		Vector3 temp_rotation;
-		temp_rotation = transform.position;
-		temp_rotation.y = ny;	
-		transform.position = temp_rotation;}
+		{float yeniY 	= transform.position.y - 0.06f;		
+		Vector3 konum;
+		konum = transform.position;
+		konum.y = yeniY;	
+		transform.position = konum;}
 		
 	if (transform.position.y <= 0)
-		{int nx 	= 0;		
+		{
 		Vector3 temp_rotation;
 		temp_rotation = transform.eulerAngles;
-		temp_rotation.x = nx;	
+		temp_rotation.x = 0;	
 		transform.eulerAngles = temp_rotation;		}
 	}
 }
@@ -51,34 +51,29 @@ if (AnaMenu.AirportPlanes != "Evet") {Destroy(this.gameObject);}
 		}
 		
 		if (NesneKimligi == "VP4"){
-		int nx = -1650;
 		Vector3 temp_pos;
 		temp_pos = SahteUcak.transform.position;
-		temp_pos.x = nx;
+		temp_pos.x = -1650;
 		SahteUcak.transform.position = temp_pos;
 				
-		int ny = 165;
 		Vector3 temp_pos2;
 		temp_pos2 = SahteUcak.transform.position;
-		temp_pos2.y = ny;
+		temp_pos2.y = 165;
 		SahteUcak.transform.position = temp_pos2;
 		
-		int nz = 5924;
 		Vector3 temp_pos3;
 		temp_pos3 = SahteUcak.transform.position;
-		temp_pos3.z = nz;
+		temp_pos3.z = 5924;
 		SahteUcak.transform.position = temp_pos3;
 
-		int ny2 = 180;
 		Vector3 temp_rotation;
 		temp_rotation = SahteUcak.transform.eulerAngles;
-		temp_rotation.y = ny2;
+		temp_rotation.y = 180;
 		SahteUcak.transform.eulerAngles = temp_rotation;
 
-		float nx2 = 0.5f;
 		Vector3 temp_rotation2;
 		temp_rotation2 = SahteUcak.transform.eulerAngles;
-		temp_rotation2.x = nx2;
+		temp_rotation2.x = 0.5f;
 		SahteUcak.transform.eulerAngles = temp_rotation2;
 		}
 	}

@@ -53,10 +53,7 @@ public class Berzah : MonoBehaviour {
 	}
 	public virtual void Start ()
 	{
-		bool a;
-		
-		a = true;
-		if (ei == a)
+		if (ei == true)
 		{
 			Berzah.UyariIzni = true;
 			Berzah.RotasyonBirkerelik = true;
@@ -82,16 +79,13 @@ public class Berzah : MonoBehaviour {
 	
 	public virtual void FixedUpdate ()
 	{
-		bool a;
-		
-		a = true;
 		if (AnaMenu.UcakTipi == "UcakA400M" || AnaMenu.UcakTipi == "Ucak737" || AnaMenu.UcakTipi == "UcakCrj1000")
 		{
 			if (Ucak.Irtifa > AltYukseklik)
 			{
 				if (!(Mathf.Round(Ucak.Mesafem) >= 46000f))
 				{
-					if (UyariIzniVerebilir == a)
+					if (UyariIzniVerebilir == true)
 					{
 						UcakModel.SendMessage("InisIkaziC");
 						if (AnaMenu.WLanguage == "Turkce")
@@ -113,7 +107,7 @@ public class Berzah : MonoBehaviour {
 			{
 				if (!(Mathf.Round(Ucak.Mesafem) >= 50000f))
 				{
-					if (UyariIzniVerebilir == a)
+					if (UyariIzniVerebilir == true)
 					{
 						UcakModel.SendMessage("InisIkaziC");
 						if (AnaMenu.WLanguage == "Turkce")
@@ -135,7 +129,7 @@ public class Berzah : MonoBehaviour {
 			{
 				if (!(Mathf.Round(Ucak.Mesafem) >= 55000f))
 				{
-					if (UyariIzniVerebilir == a)
+					if (UyariIzniVerebilir == true)
 					{
 						UcakModel.SendMessage("InisIkaziC");
 						if (AnaMenu.WLanguage == "Turkce")
@@ -157,7 +151,7 @@ public class Berzah : MonoBehaviour {
 			{
 				if (!(Mathf.Round(Ucak.Mesafem) >= 36000f))
 				{
-					if (UyariIzniVerebilir == a)
+					if (UyariIzniVerebilir == true)
 					{
 						UcakModel.SendMessage("InisIkaziC");
 						if (AnaMenu.WLanguage == "Turkce")
@@ -179,7 +173,7 @@ public class Berzah : MonoBehaviour {
 			{
 				if (Ucak.KnotHizi > 150)
 				{
-					if (YavaslaIzniVerebilir == a)
+					if (YavaslaIzniVerebilir == true)
 					{
 						UcakModel.SendMessage("InisHiziFazlaC");
 						if (AnaMenu.WLanguage == "Turkce")

@@ -25,9 +25,6 @@ public class CaprazRuzgar : MonoBehaviour {
 	
 	public virtual void Update ()
 	{
-		bool ab;
-		
-		ab = true;
 		if (Ucak.Irtifa > 50)
 		{
 			if (Ucak.Irtifa < 100)
@@ -44,13 +41,13 @@ public class CaprazRuzgar : MonoBehaviour {
 				UcakModel.transform.position = konum;
 				if (!(UcakModel.transform.position.z >= 5000))
 				{
-					if (Kalkarken == ab)
+					if (Kalkarken == true)
 					{
 						UcakModel.SendMessage("WindShearC");
 						Kalkarken = false;
 					}
 				}
-				else if (Inerken == ab)
+				else if (Inerken == true)
 				{
 					UcakModel.SendMessage("WindShearC");
 					Inerken = false;

@@ -14,10 +14,7 @@ public class Carpismalar : MonoBehaviour {
 	}
 	public virtual void Start ()
 	{
-		bool a;
-		
-		a = true;
-		if (HavaAraciniBul == a)
+		if (HavaAraciniBul == true)
 		{
 			if (AnaMenu.UcakTipi == "Ucak787")
 			{
@@ -63,15 +60,12 @@ public class Carpismalar : MonoBehaviour {
 	
 	public virtual IEnumerator OnTriggerEnter(Collider Nesne)
 	{
-		bool a;
-		
-		a = true;
 		if (Nesne.name == "B787CL" || Nesne.name == "Helikopter")
 		{
 			UcakModel.SendMessage("SesPatlama");
 			UcakYangini.emit = true;
 			yield return new WaitForSeconds(2);
-			if (HavaAraciniBul == a)
+			if (HavaAraciniBul == true)
 			{
 				Ucak.OyunOyna = false;
 				Ucak.AcikDialog = true;

@@ -54,7 +54,7 @@ public class FDR_Button : MonoBehaviour
 
 	public virtual IEnumerator Bekletti()
 	{
-		yield return new WaitForSeconds((float)3);
+		yield return new WaitForSeconds(3);
 		KayitDurumu = 2;
 	}
 }

@@ -205,21 +205,18 @@ public class HayaletUcak : MonoBehaviour
 			
 			if (!HareketeGec)
 			{
-				float HizlikForm2 = UcakModel.transform.position.z + 10000;
-				Vector3 tempVectort22 = transform.position;
-				tempVectort22.z = HizlikForm2;
-				transform.position = tempVectort22;	
+				Vector3 konumZ = transform.position;
+				konumZ.z = UcakModel.transform.position.z + 10000;
+				transform.position = konumZ;	
 
-				float HizlikForm23 = UcakModel.transform.position.y + 300;
-				Vector3 tempVectort223 = transform.position;
-				tempVectort223.y = HizlikForm23;
-				transform.position = tempVectort223;	
+				Vector3 konumY = transform.position;
+				konumY.y = UcakModel.transform.position.y + 300;
+				transform.position = konumY;	
 				
 				
-				float HizlikForm4 = UcakModel.transform.position.x;
-				Vector3 tempVectort224 = transform.position;
-				tempVectort224.x = HizlikForm4;
-				transform.position = tempVectort224;	
+				Vector3 konumX = transform.position;
+				konumX.x = UcakModel.transform.position.x;
+				transform.position = konumX;	
 			
 				HareketeGec = true;
 			}

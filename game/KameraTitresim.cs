@@ -15,17 +15,17 @@ public class KameraTitresim : MonoBehaviour
 	{
 		if (HelikopterSistem.TorqueSpeed > 100)
 		{
-			var vector = transform.eulerAngles;
+			var aci = transform.eulerAngles;
 			if (Siralama)
 			{
 				Siralama = false;
 				if (HelikopterSistem.Irtifa > 1)
 				{
-					vector.x = transform.eulerAngles.x + 0.15f;
+					aci.x = transform.eulerAngles.x + 0.15f;
 				}
 				else
 				{
-					vector.x = transform.eulerAngles.x + 0.05f;
+					aci.x = transform.eulerAngles.x + 0.05f;
 				}
 			}
 			else
@@ -33,14 +33,14 @@ public class KameraTitresim : MonoBehaviour
 				Siralama = true;
 				if (HelikopterSistem.Irtifa > 1)
 				{
-					vector.x = transform.eulerAngles.x - 0.15f;
+					aci.x = transform.eulerAngles.x - 0.15f;
 				}
 				else
 				{
-					vector.x = transform.eulerAngles.x - 0.05f;
+					aci.x = transform.eulerAngles.x - 0.05f;
 				}
 			}
-			transform.eulerAngles = vector;
+			transform.eulerAngles = aci;
 		}
 	}
 

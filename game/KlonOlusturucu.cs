@@ -40,7 +40,7 @@ public class KlonOlusturucu : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		if (AnaMenu.HavaTrafigi == 0)
 		{
 			UnityEngine.Object.Destroy(gameObject);

@@ -23,7 +23,7 @@ public class KlonUcak : MonoBehaviour
         if (AnaMenu.UcakTipi == "UcakCrj1000") { UcakModel = GameObject.Find("Crj1000"); }
         if (AnaMenu.UcakTipi == "UcakF16") { UcakModel = GameObject.Find("Falcon16"); }
         float Yuks;
-        int Yonr = (int)(Mathf.Round(Random.Range(0, 2)));
+        int DikeyYon = (int)(Mathf.Round(Random.Range(0, 2)));
         float yan;
         int YanYon = (int)(Mathf.Round(Random.Range(0, 2)));
         Yuks = Mathf.Round(Random.Range(0, 150));
@@ -32,46 +32,40 @@ public class KlonUcak : MonoBehaviour
 
         if (UcusYonu == 0)
         {
-            float reh = UcakModel.transform.position.z + 1000;
-            Vector3 vec = transform.position;
-            vec.z = reh;
-            transform.position = vec;
+            Vector3 konum = transform.position;
+            konum.z = UcakModel.transform.position.z + 1000;
+            transform.position = konum;
 
             if (KlonOlusturucu.Izin1 == Izinim)  {
-                float rehh = UcakModel.transform.position.z + 2000;
-                Vector3 vecc = transform.position;
-                vecc.z = rehh;
-                transform.position = vecc;
+                Vector3 yeniKonum = transform.position;
+                yeniKonum.z = UcakModel.transform.position.z + 2000;
+                transform.position = yeniKonum;
             }
 
             if (KlonOlusturucu.Izin2 == Izinim)
             {
-                float rehhh = UcakModel.transform.position.z + 2000;
-                Vector3 vecccc = transform.position;
-                vecccc.z = rehhh;
-                transform.position = vecccc;
+                Vector3 yeniKonum = transform.position;
+                yeniKonum.z = UcakModel.transform.position.z + 2000;
+                transform.position = yeniKonum;
             }
 
         }
         else
         {
-            float reh = UcakModel.transform.position.z - 1000;
-            Vector3 vec = transform.position;
-            vec.z = reh;
-            transform.position = vec;
+            Vector3 konum = transform.position;
+            konum.z = UcakModel.transform.position.z - 1000;
+            transform.position = konum;
         }
 
         if (KlonOlusturucu.Izin1 == Izinim || KlonOlusturucu.Izin2 == Izinim)
         {
-            float X1 = UcakModel.transform.position.y;
-            Vector3 S1 = transform.position;
-            S1.y = X1;
-            transform.position = S1;
+            Vector3 konumY = transform.position;
+            konumY.y = UcakModel.transform.position.y;
+            transform.position = konumY;
 
-            float X2 = UcakModel.transform.position.x;
-            Vector3 S2 = transform.position;
-            S2.x = X2;
-            transform.position = S2;
+            Vector3 konumX = transform.position;
+            konumX.x = UcakModel.transform.position.x;
+            transform.position = konumX;
             if (KlonOlusturucu.Izin1 == Izinim)
             {
                 KlonOlusturucu.Izin1 = false;
@@ -84,34 +78,30 @@ public class KlonUcak : MonoBehaviour
         }
         else
         {
-            if (Yonr == 0)
+            if (DikeyYon == 0)
             {
-                float rehh = UcakModel.transform.position.y - Yuks;
-                Vector3 vecc = transform.position;
-                vecc.y = rehh;
-                transform.position = vecc;
+                Vector3 konum = transform.position;
+                konum.y = UcakModel.transform.position.y - Yuks;
+                transform.position = konum;
             }
             else
             {
-                float rehh = UcakModel.transform.position.y + Yuks;
-                Vector3 vecc = transform.position;
-                vecc.y = rehh;
-                transform.position = vecc;
+                Vector3 konum = transform.position;
+                konum.y = UcakModel.transform.position.y + Yuks;
+                transform.position = konum;
             }
 
             if (YanYon == 0)
             {
-                float rehhh = UcakModel.transform.position.x - yan;
-                Vector3 vecccc = transform.position;
-                vecccc.x = rehhh;
-                transform.position = vecccc;
+                Vector3 konum = transform.position;
+                konum.x = UcakModel.transform.position.x - yan;
+                transform.position = konum;
             }
             else
             {
-                float rehhhh = UcakModel.transform.position.x + yan;
-                Vector3 vecccccc = transform.position;
-                vecccccc.x = rehhhh;
-                transform.position = vecccccc;
+                Vector3 konum = transform.position;
+                konum.x = UcakModel.transform.position.x + yan;
+                transform.position = konum;
             }
 
             GameObject.Destroy(gameObject, 30);    
@@ -121,38 +111,33 @@ public class KlonUcak : MonoBehaviour
     {
         if (UcusYonu == 0)
         {
-            int a = 180;
-            Vector3 vece = transform.eulerAngles;
-            vece.y = a;
-            transform.eulerAngles = vece;
+            Vector3 aci = transform.eulerAngles;
+            aci.y = 180;
+            transform.eulerAngles = aci;
 
 
-            float reha = transform.position.z - Time.deltaTime * (50);
-            Vector3 veca = transform.position;
-            veca.z = reha;
-            transform.position = veca;
+            Vector3 konum = transform.position;
+            konum.z = transform.position.z - Time.deltaTime * (50);
+            transform.position = konum;
         }
         else
         {
-            int a = 0;
-            Vector3 vece = transform.eulerAngles;
-            vece.y = a;
-            transform.eulerAngles = vece;
+            Vector3 aci = transform.eulerAngles;
+            aci.y = 0;
+            transform.eulerAngles = aci;
 
 
             if(UcakTipim == "HelikopterHava")
             {
-                float reha = transform.position.z + Time.deltaTime * (250);
-                Vector3 veca = transform.position;
-                veca.z = reha;
-                transform.position = veca;
+                Vector3 konum = transform.position;
+                konum.z = transform.position.z + Time.deltaTime * (250);
+                transform.position = konum;
             }
             else
             {
-                float reha = transform.position.z + Time.deltaTime * (550);
-                Vector3 veca = transform.position;
-                veca.z = reha;
-                transform.position = veca;
+                Vector3 konum = transform.position;
+                konum.z = transform.position.z + Time.deltaTime * (550);
+                transform.position = konum;
             }
             
         }
@@ -163,8 +148,8 @@ public class KlonUcak : MonoBehaviour
 
         if (UcakTipim == "UcakMD11")
         {
-            int a = (int)(Mathf.Round(Random.Range(0, 4)));
-            switch (a)
+            int rastgele = (int)(Mathf.Round(Random.Range(0, 4)));
+            switch (rastgele)
             {
                 case 0:
                     UcakMateryali.SetTexture("_MainTex", (Texture)Resources.Load("MD11_Fedex", typeof(Texture)));
@@ -183,8 +168,8 @@ public class KlonUcak : MonoBehaviour
         }
         if (UcakTipim == "UcakA400M")
         {
-            int a = (int)(Mathf.Round(Random.Range(0, 2)));
-            switch (a)
+            int rastgele = (int)(Mathf.Round(Random.Range(0, 2)));
+            switch (rastgele)
             {
                 case 0:
                     UcakMateryali.SetTexture("_MainTex", (Texture)Resources.Load("A400M_STD", typeof(Texture)));
@@ -196,8 +181,8 @@ public class KlonUcak : MonoBehaviour
         }
         if (UcakTipim == "Ucak737")
         {
-            int a = (int)(Mathf.Round(Random.Range(0, 16)));
-            switch (a)
+            int rastgele = (int)(Mathf.Round(Random.Range(0, 16)));
+            switch (rastgele)
             {
                 case 0:
                     UcakMateryali.SetTexture("_MainTex", (Texture)Resources.Load("737_AA", typeof(Texture)));
@@ -251,8 +236,8 @@ public class KlonUcak : MonoBehaviour
         }
         if (UcakTipim == "UcakA380")
         {
-            int a = (int)(Mathf.Round(Random.Range(0, 10)));
-            switch (a)
+            int rastgele = (int)(Mathf.Round(Random.Range(0, 10)));
+            switch (rastgele)
             {
                 case 0:
                     UcakMateryali.SetTexture("_MainTex", (Texture)Resources.Load("A380_British", typeof(Texture)));
@@ -288,8 +273,8 @@ public class KlonUcak : MonoBehaviour
         }
         if (UcakTipim == "UcakCrj1000")
         {
-            int a = (int)(Mathf.Round(Random.Range(0, 10)));
-            switch (a)
+            int rastgele = (int)(Mathf.Round(Random.Range(0, 10)));
+            switch (rastgele)
             {
                 case 0:
                     UcakMateryali.SetTexture("_MainTex", (Texture)Resources.Load("Crj_Aegean", typeof(Texture)));
@@ -325,8 +310,8 @@ public class KlonUcak : MonoBehaviour
         }
         if (UcakTipim == "Ucak747")
         {
-            int a = (int)(Mathf.Round(Random.Range(0, 16)));
-            switch (a)
+            int rastgele = (int)(Mathf.Round(Random.Range(0, 16)));
+            switch (rastgele)
             {
                 case 0:
                     UcakMateryali.SetTexture("_MainTex", (Texture)Resources.Load("747_Alitalia", typeof(Texture)));
@@ -380,8 +365,8 @@ public class KlonUcak : MonoBehaviour
         }
         if (UcakTipim == "Ucak787")
         {
-            int a = (int)(Mathf.Round(Random.Range(0, 48)));
-            switch (a)
+            int rastgele = (int)(Mathf.Round(Random.Range(0, 48)));
+            switch (rastgele)
             {
                 case 0:
                     UcakMateryali.SetTexture("_MainTex", (Texture)Resources.Load("AA", typeof(Texture)));

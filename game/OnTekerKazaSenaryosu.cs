@@ -27,16 +27,16 @@ public class OnTekerKazaSenaryosu : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter(Collider Nesne)
 	{
-		bool flag;
+		bool carpti;
 		if (Nesne.collider.name == "Pist")
 		{
-			flag = true;
+			carpti = true;
 		}
 		else
 		{
-			flag = Nesne.collider.tag == "EngelNesne";
+			carpti = Nesne.collider.tag == "EngelNesne";
 		}
-		if (flag && Ucak.SorunOlsunmu == true && Ucak.SorunNumarasi == 18)
+		if (carpti && Ucak.SorunOlsunmu == true && Ucak.SorunNumarasi == 18)
 		{
 			if (Ucak.KnotHizi > 100)
 			{
@@ -44,10 +44,10 @@ public class OnTekerKazaSenaryosu : MonoBehaviour
 				Parcacik01.emit = true;
 				Parcacik02.emit = true;
 				Parcacik03.emit = true;
-				yield return new WaitForSeconds((float)3);
+				yield return new WaitForSeconds(3);
 				Ucak.OyunOyna = false;
 				Ucak.AcikDialog = true;
-				Time.timeScale = (float)0;
+				Time.timeScale = 0;
 				GameOverDlg.enabled = true;
 				GameOverExitBn.enabled = true;
 			}
@@ -76,7 +76,7 @@ public class OnTekerKazaSenaryosu : MonoBehaviour
 			{
 				Ucak.OyunOyna = false;
 				Ucak.AcikDialog = true;
-				Time.timeScale = (float)0;
+				Time.timeScale = 0;
 				MissionCompleteDlg.enabled = true;
 				MissionCompleteOK.enabled = true;
 			}

@@ -51,11 +51,10 @@ public virtual IEnumerator OnTriggerExit(Collider Nesne){
 		
 		if (Ucak.Irtifa > 1){	
 		FrenPedallari.enabled = false;
-		int z = 0;
-		Vector3 temp_rotation;
-		temp_rotation = UcakModel.transform.eulerAngles;
-		temp_rotation.y = z;
-		UcakModel.transform.eulerAngles = temp_rotation;
+		Vector3 aci;
+		aci = UcakModel.transform.eulerAngles;
+		aci.y = 0;
+		UcakModel.transform.eulerAngles = aci;
 		KokpitIsigi.type = LightType.Directional;
 		KokpitIsigi.intensity = 0.3f;
 		

@@ -23,8 +23,6 @@ public class SinematikKameraSistemi : UnityEngine.MonoBehaviour {
 	
 	public virtual IEnumerator OnTriggerEnter(UnityEngine.Collider Nesne)
 	{
-		bool FalseTrue = true;
-		
 		if (Nesne.name == "B787CL" && !InisKamerasidir)
 		{
 			if (!KoordinatAldi)
@@ -52,7 +50,7 @@ public class SinematikKameraSistemi : UnityEngine.MonoBehaviour {
 			UnityEngine.Object.Destroy(gameObject);
 		}
 		
-		if (Nesne.name == "B787CL" && InisKamerasidir == FalseTrue && Ucak.FlapsDurumu == FalseTrue)
+		if (Nesne.name == "B787CL" && InisKamerasidir == true && Ucak.FlapsDurumu == true)
 		{
 			if (!KoordinatAldi)
 			{
@@ -74,10 +72,9 @@ public class SinematikKameraSistemi : UnityEngine.MonoBehaviour {
 		
 			if (TekKullanimInisKamerasi)
 			{
-				var CameraPositionUcakRotationX = -18;
-				var CameraPositionUcakRotation = UcakModel.transform.eulerAngles;
-				CameraPositionUcakRotation.x = CameraPositionUcakRotationX;
-				UcakModel.transform.eulerAngles = CameraPositionUcakRotation;
+				var UcakAcisi = UcakModel.transform.eulerAngles;
+				UcakAcisi.x = -18;
+				UcakModel.transform.eulerAngles = UcakAcisi;
 				
 				TekKullanimInisKamerasi = false;
 			}

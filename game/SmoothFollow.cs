@@ -21,7 +21,7 @@ public class SmoothFollow : UnityEngine.MonoBehaviour {
 			height = 14;
 		else
 			height = 4;
-		if (!(bool)this.target)
+		if (!this.target)
 			return;
 		var wantedRotationAngle = target.eulerAngles.y;
 		var wantedHeight = target.position.y + this.height;
@@ -34,10 +34,9 @@ public class SmoothFollow : UnityEngine.MonoBehaviour {
 		var currentRotation = UnityEngine.Quaternion.Euler(0, currentRotationAngle, 0);
 		this.transform.position = this.target.position;
 		this.transform.position -= currentRotation * UnityEngine.Vector3.forward * this.distance;
-		var vectorHelperY = currentHeight;
-		var vector3HelperYPosition = this.transform.position;
-		vector3HelperYPosition.y = vectorHelperY;
-		this.transform.position = vector3HelperYPosition;
+		var position = this.transform.position;
+		position.y = currentHeight;
+		this.transform.position = position;
 		this.transform.LookAt(this.target);
 	}
 	

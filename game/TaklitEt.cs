@@ -4,23 +4,17 @@ public class TaklitEt : UnityEngine.MonoBehaviour {
 	
 	public virtual void FixedUpdate()
 	{
-		var quaternionHelperX = transform.rotation;
-		var angleHelperX = quaternionHelperX.eulerAngles;
-		angleHelperX.x = TaklitEdilecekNesne.transform.eulerAngles.x;
-		quaternionHelperX.eulerAngles = angleHelperX;
-		transform.rotation = quaternionHelperX;
+		var aciX = transform.eulerAngles;
+		aciX.x = TaklitEdilecekNesne.transform.eulerAngles.x;
+		transform.eulerAngles = aciX;
 		
-		var quaternionHelperY = transform.rotation;
-		var angleHelperY = quaternionHelperY.eulerAngles;
-		angleHelperY.y = TaklitEdilecekNesne.transform.eulerAngles.y;
-		quaternionHelperY.eulerAngles = angleHelperY;
-		transform.rotation = quaternionHelperY;
+		var aciY = transform.eulerAngles;
+		aciY.y = TaklitEdilecekNesne.transform.eulerAngles.y;
+		transform.eulerAngles = aciY;
 		
-		var quaternionHelperZ = transform.rotation;
-		var angleHelperZ = quaternionHelperZ.eulerAngles;
-		angleHelperZ.z = TaklitEdilecekNesne.transform.eulerAngles.z;
-		quaternionHelperZ.eulerAngles = angleHelperZ;
-		transform.rotation = quaternionHelperZ;
+		var aciZ = transform.eulerAngles;
+		aciZ.z = TaklitEdilecekNesne.transform.eulerAngles.z;
+		transform.eulerAngles = aciZ;
 	}
 	
 	public virtual void Main()

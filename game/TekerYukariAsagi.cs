@@ -8,20 +8,18 @@ public class TekerYukariAsagi : UnityEngine.MonoBehaviour {
 		{
 			if (!TekerYA)
 			{
-				var vectorHelperY = transform.localPosition;
-				var vectorHelperYPosition = transform.localPosition.y - 0.0005f;
-				vectorHelperY.y = vectorHelperYPosition;
-				transform.localPosition = vectorHelperY;
+				var konum = transform.localPosition;
+				konum.y = transform.localPosition.y - 0.0005f;
+				transform.localPosition = konum;
 				
 				TekerYA = true;
 			}
 			
 			else
 			{
-				var vectorHelperY = transform.localPosition;
-				var vectorHelperYPosition = transform.localPosition.y + 0.0005f;
-				vectorHelperY.y = vectorHelperYPosition;
-				transform.localPosition = vectorHelperY;
+				var konum = transform.localPosition;
+				konum.y = transform.localPosition.y + 0.0005f;
+				transform.localPosition = konum;
 				
 				TekerYA = false;
 			}

@@ -5,124 +5,105 @@ public class UcakInisKalkis : UnityEngine.MonoBehaviour {
 	{
 		if (transform.position.y > 0 && transform.position.x > 0)
 		{
-			var vectorHelper = transform.position;
-			var vectorHelperPosition = transform.position.y - 0.17f;
-			vectorHelper.y = vectorHelperPosition;
-			transform.position = vectorHelper;
+			var konumY = transform.position;
+			konumY.y = transform.position.y - 0.17f;
+			transform.position = konumY;
 			
-			var vector3Helper = transform.position;
-			var vector3HelperPosition = transform.position.x - 3;
-			vector3Helper.x = vector3HelperPosition;
-			transform.position = vector3Helper;
+			var konumX = transform.position;
+			konumX.x = transform.position.x - 3;
+			transform.position = konumX;
 			
-			var quaternionHelperX = transform.localEulerAngles;
-			var quaternionHelperXHelperX = 357;
-			quaternionHelperX.x = quaternionHelperXHelperX;
-			transform.localEulerAngles = quaternionHelperX;
+			var aciX = transform.localEulerAngles;
+			aciX.x = 357;
+			transform.localEulerAngles = aciX;
 			
-			var quaternionHelperY = transform.localEulerAngles;
-			var quaternionHelperYHelperY = 270;
-			quaternionHelperY.y = quaternionHelperYHelperY;
-			transform.localEulerAngles = quaternionHelperY;
+			var aciY = transform.localEulerAngles;
+			aciY.y = 270;
+			transform.localEulerAngles = aciY;
 
-			var quaternionHelperZ = transform.localEulerAngles;
-			var vector3HelperZHelperZ = 0;
-			quaternionHelperZ.z = vector3HelperZHelperZ;
-			transform.localEulerAngles = quaternionHelperZ;
+			var aciZ = transform.localEulerAngles;
+			aciZ.z = 0;
+			transform.localEulerAngles = aciZ;
 		}
 		
 		else
 		{
 			if (transform.position.x >= -3500)
 			{
-			    var vector3HelperAB = transform.position.x - 3;
-			    var vector3HelperABPositionAB = transform.position;
-			    vector3HelperABPositionAB.x = vector3HelperAB;
-			    transform.position = vector3HelperABPositionAB;
+			    var konum = transform.position;
+			    konum.x = transform.position.x - 3;
+			    transform.position = konum;
 			    
-			    var quaternionHelperXAB = 357;
-			    var quaternionHelperABX = transform.localEulerAngles;
-			    quaternionHelperABX.x = quaternionHelperXAB;
-			    transform.localEulerAngles = quaternionHelperABX;
+			    var aciX = transform.localEulerAngles;
+			    aciX.x = 357;
+			    transform.localEulerAngles = aciX;
 			    
-			    var quaternionHelperYAB = 270;
-			    var quaternionHelperABY = transform.localEulerAngles;
-			    quaternionHelperABY.y = quaternionHelperYAB;
-			    transform.localEulerAngles = quaternionHelperABY;
+			    var aciY = transform.localEulerAngles;
+			    aciY.y = 270;
+			    transform.localEulerAngles = aciY;
 			    
-			    var quaternionHelperZAB = 0;
-			    var quaternionHelperABZ = transform.localEulerAngles;
-			    quaternionHelperABZ.z = quaternionHelperZAB;
-			    transform.localEulerAngles = quaternionHelperABZ;
+			    var aciZ = transform.localEulerAngles;
+			    aciZ.z = 0;
+			    transform.localEulerAngles = aciZ;
 			}
 			
 			else
 			{
-				var vector3HelperBC = transform.position.x - 3;
-				var vector3HelperBCPositionBC = transform.position;
-				vector3HelperBCPositionBC.x = vector3HelperBC;
-				transform.position = vector3HelperBCPositionBC;
+				var konum = transform.position;
+				konum.x = transform.position.x - 3;
+				transform.position = konum;
 				
-				var quaternionHelperXBC = 357;
-			    var quaternionHelperBCX = transform.localEulerAngles;
-			    quaternionHelperBCX.x = quaternionHelperXBC;
-			    transform.localEulerAngles = quaternionHelperBCX;
+			    var aciX = transform.localEulerAngles;
+			    aciX.x = 357;
+			    transform.localEulerAngles = aciX;
 			    
-			    var quaternionHelperYBC = 270;
-			    var quaternionHelperBCY = transform.localEulerAngles;
-			    quaternionHelperBCY.y = quaternionHelperYBC;
-			    transform.localEulerAngles = quaternionHelperBCY;
+			    var aciY = transform.localEulerAngles;
+			    aciY.y = 270;
+			    transform.localEulerAngles = aciY;
 			    
-			    var quaternionHelperZBC = 0;
-			    var quaternionHelperBCZ = transform.localEulerAngles;
-			    quaternionHelperBCZ.z = quaternionHelperZBC;
-			    transform.localEulerAngles = quaternionHelperBCZ;
+			    var aciZ = transform.localEulerAngles;
+			    aciZ.z = 0;
+			    transform.localEulerAngles = aciZ;
 			}
 		}
 		
 		if (transform.position.x < -7000)
 		{
-			var vector3HelperX = 3550;
-			var vector3HelperPositionX = transform.position;
-			vector3HelperPositionX.x = vector3HelperX;
-			transform.position = vector3HelperPositionX;
+			var konumX = transform.position;
+			konumX.x = 3550;
+			transform.position = konumX;
 			
-			var vector3HelperY = 155;
-			var vector3HelperPositionY = transform.position;
-			vector3HelperPositionY.y = vector3HelperY;
-			transform.position = vector3HelperPositionY;
+			var konumY = transform.position;
+			konumY.y = 155;
+			transform.position = konumY;
 			
-			var quaternionHelperX = transform.localEulerAngles;
-			var quaternionHelperXHelperX = 357;
-			quaternionHelperX.x = quaternionHelperXHelperX;
-			transform.localEulerAngles = quaternionHelperX;
+			var aciX = transform.localEulerAngles;
+			aciX.x = 357;
+			transform.localEulerAngles = aciX;
 			
-			var quaternionHelperY = transform.localEulerAngles;
-			var quaternionHelperYHelperY = 270;
-			quaternionHelperY.y = quaternionHelperYHelperY;
-			transform.localEulerAngles = quaternionHelperY;
+			var aciY = transform.localEulerAngles;
+			aciY.y = 270;
+			transform.localEulerAngles = aciY;
 
-			var quaternionHelperZ = transform.localEulerAngles;
-			var vector3HelperZHelperZ = 0;
-			quaternionHelperZ.z = vector3HelperZHelperZ;
-			transform.localEulerAngles = quaternionHelperZ;
+			var aciZ = transform.localEulerAngles;
+			aciZ.z = 0;
+			transform.localEulerAngles = aciZ;
 			
 			TemaDegistir();
 		}
 		
 		if (transform.position.x < -1000)
 		{
-			var vectorHelper = transform.position;
-			var vectorHelperPosition = transform.position.y + 0.15f;
-			vectorHelper.y = vectorHelperPosition;
-			transform.position = vectorHelper;
+			var konum = transform.position;
+			konum.y = transform.position.y + 0.15f;
+			transform.position = konum;
 		}
 	}
 	
 	public virtual void TemaDegistir()
 	{
-		var Random = System.Convert.ToInt32(UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 16)));
-		switch (Random)
+		var rastgele = System.Convert.ToInt32(UnityEngine.Mathf.Round(UnityEngine.Random.Range(0, 16)));
+		switch (rastgele)
 		{
 			case 0:
 				UcakMateryali.SetTexture("_MainTex", (UnityEngine.Texture) UnityEngine.Resources.Load("737_AA", typeof(UnityEngine.Texture)));
