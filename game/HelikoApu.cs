@@ -34,12 +34,12 @@ public class HelikoApu : MonoBehaviour
 						
 						Helikopter_EkranMateryali.SetTexture("_MainTex",(Texture)Resources.Load("HelikopterKokpit_A",typeof(Texture)));
 						
-						int DegerX=10;var GecXx=HelikopterAPUDugme3d.transform.localEulerAngles;
-						GecXx.x=DegerX;HelikopterAPUDugme3d.transform.localEulerAngles=GecXx;
-						float DegerY=-6.7f;var GecYY=HelikopterAPUDugme3d.transform.localEulerAngles;
-						GecYY.y=DegerY;HelikopterAPUDugme3d.transform.localEulerAngles=GecYY;
-						float DegerZ=106.7f;var GecZz=HelikopterAPUDugme3d.transform.localEulerAngles;
-						GecZz.z=DegerZ;HelikopterAPUDugme3d.transform.localEulerAngles=GecZz;
+						var GecX=HelikopterAPUDugme3d.transform.localEulerAngles;
+						GecX.x=10;HelikopterAPUDugme3d.transform.localEulerAngles=GecX;
+						var GecY=HelikopterAPUDugme3d.transform.localEulerAngles;
+						GecY.y=-6.7f;HelikopterAPUDugme3d.transform.localEulerAngles=GecY;
+						var GecZ=HelikopterAPUDugme3d.transform.localEulerAngles;
+						GecZ.z=106.7f;HelikopterAPUDugme3d.transform.localEulerAngles=GecZ;
 						
 						InfoYazi.renderer.enabled=true;
 						TX_Altitude3dText.renderer.enabled=true;
@@ -66,12 +66,12 @@ public class HelikoApu : MonoBehaviour
 						SesDugmeSesiMerdane();
 						
 						Helikopter_EkranMateryali.SetTexture("_MainTex",(Texture)Resources.Load("HelikopterKokpit_B",typeof(Texture)));
-						int DegerX=0;var GecXx=HelikopterAPUDugme3d.transform.localEulerAngles;
-						GecXx.x=DegerX;HelikopterAPUDugme3d.transform.localEulerAngles=GecXx;
-						int DegerY=0;var GecYY=HelikopterAPUDugme3d.transform.localEulerAngles;
-						GecYY.y=DegerY;HelikopterAPUDugme3d.transform.localEulerAngles=GecYY;
-						int DegerZ=0;var GecZz=HelikopterAPUDugme3d.transform.localEulerAngles;
-						GecZz.z=DegerZ;HelikopterAPUDugme3d.transform.localEulerAngles=GecZz;
+						var GecX=HelikopterAPUDugme3d.transform.localEulerAngles;
+						GecX.x=0;HelikopterAPUDugme3d.transform.localEulerAngles=GecX;
+						var GecY=HelikopterAPUDugme3d.transform.localEulerAngles;
+						GecY.y=0;HelikopterAPUDugme3d.transform.localEulerAngles=GecY;
+						var GecZ=HelikopterAPUDugme3d.transform.localEulerAngles;
+						GecZ.z=0;HelikopterAPUDugme3d.transform.localEulerAngles=GecZ;
 						
 						InfoYazi.renderer.enabled=false;
 						TX_Altitude3dText.renderer.enabled=false;

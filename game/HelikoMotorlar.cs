@@ -36,12 +36,12 @@ public class HelikoMotorlar : MonoBehaviour
 						SolDuman.enableEmission=true;
 						SagDuman.enableEmission=true;
 						
-						float DegerX=22.8f;var GecX=MotorKontrolDugmesi.transform.localEulerAngles;
-						GecX.x=DegerX;MotorKontrolDugmesi.transform.localEulerAngles=GecX;
-						float DegerY=-104.1f;var GecY=MotorKontrolDugmesi.transform.localEulerAngles;
-						GecY.y=DegerY;MotorKontrolDugmesi.transform.localEulerAngles=GecY;
-						float DegerZ=17.36f;var GecZ=MotorKontrolDugmesi.transform.localEulerAngles;
-						GecZ.z=DegerZ;MotorKontrolDugmesi.transform.localEulerAngles=GecZ;
+						var GecX=MotorKontrolDugmesi.transform.localEulerAngles;
+						GecX.x=22.8f;MotorKontrolDugmesi.transform.localEulerAngles=GecX;
+						var GecY=MotorKontrolDugmesi.transform.localEulerAngles;
+						GecY.y=-104.1f;MotorKontrolDugmesi.transform.localEulerAngles=GecY;
+						var GecZ=MotorKontrolDugmesi.transform.localEulerAngles;
+						GecZ.z=17.36f;MotorKontrolDugmesi.transform.localEulerAngles=GecZ;
 						
 						SesDugmeSesiMerdane();
 						
@@ -55,12 +55,12 @@ public class HelikoMotorlar : MonoBehaviour
 						SolDuman.enableEmission=false;
 						SagDuman.enableEmission=false;
 						
-						int DegerX=0;var GecX=MotorKontrolDugmesi.transform.localEulerAngles;
-						GecX.x=DegerX;MotorKontrolDugmesi.transform.localEulerAngles=GecX;
-						int DegerY=0;var GecY=MotorKontrolDugmesi.transform.localEulerAngles;
-						GecY.y=DegerY;MotorKontrolDugmesi.transform.localEulerAngles=GecY;
-						int DegerZ=0;var GecZ=MotorKontrolDugmesi.transform.localEulerAngles;
-						GecZ.z=DegerZ;MotorKontrolDugmesi.transform.localEulerAngles=GecZ;
+						var GecX=MotorKontrolDugmesi.transform.localEulerAngles;
+						GecX.x=0;MotorKontrolDugmesi.transform.localEulerAngles=GecX;
+						var GecY=MotorKontrolDugmesi.transform.localEulerAngles;
+						GecY.y=0;MotorKontrolDugmesi.transform.localEulerAngles=GecY;
+						var GecZ=MotorKontrolDugmesi.transform.localEulerAngles;
+						GecZ.z=0;MotorKontrolDugmesi.transform.localEulerAngles=GecZ;
 						
 						SesDugmeSesiMerdane();
 

@@ -17,17 +17,17 @@ public class HelikoPusula : MonoBehaviour
 		// Derece   --------------------------------
 		if (Kimlik=="Derece")
 		{
-			var aciX=HelikopterModel.transform.localEulerAngles.y;
+			var aci=HelikopterModel.transform.localEulerAngles.y;
 			var oklar=transform.localEulerAngles;
-			oklar.z=aciX;
+			oklar.z=aci;
 			transform.localEulerAngles=oklar;
 		}
 		// Pusula  --------------------------------
 		if (Kimlik=="Pusula")
 		{
-			var aciX=HelikopterModel.transform.localEulerAngles.y+PusulaYonu;
+			var aci=HelikopterModel.transform.localEulerAngles.y+PusulaYonu;
 			var oklar=transform.localEulerAngles;
-			oklar.z=aciX;
+			oklar.z=aci;
 			transform.localEulerAngles=oklar;
 		}
 	}

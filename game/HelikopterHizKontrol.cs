@@ -15,20 +15,20 @@ public class HelikopterHizKontrol : MonoBehaviour
 		switch(NesneKimligi)
 		{
 			case "Low":
-			var ConvY=0.09344445f;var ConvfY=SpeedCursor.transform.position;
-			ConvfY.y=ConvY;SpeedCursor.transform.position=ConvfY;
+			var dusukHizKonumu=SpeedCursor.transform.position;
+			dusukHizKonumu.y=0.09344445f;SpeedCursor.transform.position=dusukHizKonumu;
 			HelikopterSistem.SpeedLevel="Low";			
 			HelikopterModel.SendMessage("BipSesiCal");
 			break;
 			case "Mid":
-			var ConvY1=0.186f;var ConvfY1=SpeedCursor.transform.position;
-			ConvfY1.y=ConvY1;SpeedCursor.transform.position=ConvfY1;
+			var ortaHizKonumu=SpeedCursor.transform.position;
+			ortaHizKonumu.y=0.186f;SpeedCursor.transform.position=ortaHizKonumu;
 			HelikopterSistem.SpeedLevel="Mid";
 			HelikopterModel.SendMessage("BipSesiCal");
 			break;
 			case "Max":
-			var ConvY2=0.2793334f;var ConvfY2=SpeedCursor.transform.position;
-			ConvfY2.y=ConvY2;SpeedCursor.transform.position=ConvfY2;
+			var yuksekHizKonumu=SpeedCursor.transform.position;
+			yuksekHizKonumu.y=0.2793334f;SpeedCursor.transform.position=yuksekHizKonumu;
 			HelikopterSistem.SpeedLevel="Max";
 			HelikopterModel.SendMessage("BipSesiCal");
 			break;

@@ -45,8 +45,8 @@ public class HelikopterIsiklar : MonoBehaviour
 		{
 			HelikopterSistem.IsikLanding=true;
 			
-			int DegerX=85;var GecXx=BnLanding3d.transform.localEulerAngles;
-			GecXx.x=DegerX;BnLanding3d.transform.localEulerAngles=GecXx;
+			var GecX=BnLanding3d.transform.localEulerAngles;
+			GecX.x=85;BnLanding3d.transform.localEulerAngles=GecX;
 			
 			LandingIsik.enabled=true;audio.PlayOneShot(CitCit);
             if (AnaMenu.WLanguage=="Turkce") InfoYazi.text="Inis Lambasi:\nACIK"; else InfoYazi.text="Landing Light:\nON";
@@ -54,8 +54,8 @@ public class HelikopterIsiklar : MonoBehaviour
 		else{
 			HelikopterSistem.IsikLanding=false;
 			
-			int DegerX=0;var GecXx=BnLanding3d.transform.localEulerAngles;
-			GecXx.x=DegerX;BnLanding3d.transform.localEulerAngles=GecXx;
+			var GecX=BnLanding3d.transform.localEulerAngles;
+			GecX.x=0;BnLanding3d.transform.localEulerAngles=GecX;
 			
 			LandingIsik.enabled=false;audio.PlayOneShot(CitCit);
             if (AnaMenu.WLanguage=="Turkce")InfoYazi.text="Inis Lambasi:\nKAPALI"; else InfoYazi.text="Landing Light:\nOFF";
@@ -69,8 +69,8 @@ public class HelikopterIsiklar : MonoBehaviour
 		{
 			HelikopterSistem.IsikCockpit=true;
 			
-			int DegerX=85;var GecXx=BnCockpit3d.transform.localEulerAngles;
-			GecXx.x=DegerX;BnCockpit3d.transform.localEulerAngles=GecXx;
+			var GecX=BnCockpit3d.transform.localEulerAngles;
+			GecX.x=85;BnCockpit3d.transform.localEulerAngles=GecX;
 			
 			CockpitIsik.enabled=true;audio.PlayOneShot(CitCit);
             if (AnaMenu.WLanguage=="Turkce") InfoYazi.text="Kokpit Lambasi:\nACIK"; else InfoYazi.text="Cockpit Light:\nON";
@@ -78,8 +78,8 @@ public class HelikopterIsiklar : MonoBehaviour
 		else{
 			HelikopterSistem.IsikCockpit=false;
 			
-			int DegerX=0;var GecXx=BnCockpit3d.transform.localEulerAngles;
-			GecXx.x=DegerX;BnCockpit3d.transform.localEulerAngles=GecXx;
+			var GecX=BnCockpit3d.transform.localEulerAngles;
+			GecX.x=0;BnCockpit3d.transform.localEulerAngles=GecX;
 			
 			CockpitIsik.enabled=false;audio.PlayOneShot(CitCit);
             if (AnaMenu.WLanguage=="Turkce")InfoYazi.text="Kokpit Lambasi:\nKAPALI"; else InfoYazi.text="Cockpit Light:\nOFF";
@@ -93,8 +93,8 @@ public class HelikopterIsiklar : MonoBehaviour
 		{
 			HelikopterSistem.IsikNavBea=true;
 			
-			int DegerX=85;var GecXx=BnBeaNav3d.transform.localEulerAngles;
-			GecXx.x=DegerX;BnBeaNav3d.transform.localEulerAngles=GecXx;
+			var GecX=BnBeaNav3d.transform.localEulerAngles;
+			GecX.x=85;BnBeaNav3d.transform.localEulerAngles=GecX;
 			
 			audio.PlayOneShot(CitCit);
             if (AnaMenu.WLanguage=="Turkce") InfoYazi.text="Navigasyon Isiklari:\nACIK"; else InfoYazi.text="Navigation Lights:\nON";
@@ -102,8 +102,8 @@ public class HelikopterIsiklar : MonoBehaviour
 		else{
 			HelikopterSistem.IsikNavBea=false;
 			
-			int DegerX=0;var GecXx=BnBeaNav3d.transform.localEulerAngles;
-			GecXx.x=DegerX;BnBeaNav3d.transform.localEulerAngles=GecXx;
+			var GecX=BnBeaNav3d.transform.localEulerAngles;
+			GecX.x=0;BnBeaNav3d.transform.localEulerAngles=GecX;
 			
 			audio.PlayOneShot(CitCit);
             if (AnaMenu.WLanguage=="Turkce")InfoYazi.text="Navigasyon Isiklari:\nKAPALI"; else InfoYazi.text="Navigation Lights:\nOFF";

@@ -77,9 +77,8 @@ public class HelikopterSistem : MonoBehaviour
 			CollectedWaypoints = 0;
 			CollectedWayPointsOlmasiGereken = 10;
 			SpeedLevel = "Low";
-			int num = 0;
 			Vector3 velocity = GetComponent < Rigidbody > ().velocity;
-			velocity.y = (float)num;
+			velocity.y = 0f;
 			GetComponent < Rigidbody > ().velocity = velocity;
 			TorqueSpeed = 0f;
 			IleriGidisHizi = 20f;
@@ -94,9 +93,8 @@ public class HelikopterSistem : MonoBehaviour
 			RotaKontrol ();
 
 			if (Irtifa > 500f) {
-				int num = 500;
 				Vector3 position = gameObject.transform.position;
-				position.y = (float)num;
+				position.y = 500f;
 				gameObject.transform.position = position;
 			}
 			if (MainEnginePower == true) {
@@ -120,23 +118,19 @@ public class HelikopterSistem : MonoBehaviour
 				PervanaTorque.transform.Rotate (TorqueSpeed, 0f, 0f);
 			}
 			if (Input.acceleration.y < -0.01f) {
-				float x = Input.acceleration.y * 30 + 10;
-				Vector3 localEulerAngles = SolKol.transform.localEulerAngles;
-				localEulerAngles.x = (float)x;
-				SolKol.transform.localEulerAngles = localEulerAngles;
+				Vector3 solKolAcisiX = SolKol.transform.localEulerAngles;
+				solKolAcisiX.x = Input.acceleration.y * 30 + 10;
+				SolKol.transform.localEulerAngles = solKolAcisiX;
 			}
-			float z = -Input.acceleration.x * 40;
-			Vector3 localEulerAngles2 = SolKol.transform.localEulerAngles;
-			localEulerAngles2.z = (float)z;
-			SolKol.transform.localEulerAngles = localEulerAngles2;
-			float x2 = SolKol.transform.localEulerAngles.x;
-			Vector3 localEulerAngles3 = SagKol.transform.localEulerAngles;
-			localEulerAngles3.x = (float)x2;
-			SagKol.transform.localEulerAngles = localEulerAngles3;
-			float z2 = SolKol.transform.localEulerAngles.z;
-			Vector3 localEulerAngles4 = SagKol.transform.localEulerAngles;
-			localEulerAngles4.z = (float)z2;
-			SagKol.transform.localEulerAngles = localEulerAngles4;
+			Vector3 solKolAcisiZ = SolKol.transform.localEulerAngles;
+			solKolAcisiZ.z = -Input.acceleration.x * 40;
+			SolKol.transform.localEulerAngles = solKolAcisiZ;
+			Vector3 sagKolAcisiX = SagKol.transform.localEulerAngles;
+			sagKolAcisiX.x = SolKol.transform.localEulerAngles.x;
+			SagKol.transform.localEulerAngles = sagKolAcisiX;
+			Vector3 sagKolAcisiZ = SagKol.transform.localEulerAngles;
+			sagKolAcisiZ.z = SolKol.transform.localEulerAngles.z;
+			SagKol.transform.localEulerAngles = sagKolAcisiZ;
 		}
 
 		public virtual void BilgileriGuncelle ()
@@ -155,7 +149,7 @@ public class HelikopterSistem : MonoBehaviour
 				TX_STT_AntiTorque.text = "OFF";
 			}
 			TX_STT_FuelCapacity.text = Mathf.Round (FuelCapacity) + " lt";
-			TX_RemainingDistance.text = Mathf.Round ((float)RemainingDistance).ToString () + " mt";
+			TX_RemainingDistance.text = Mathf.Round (RemainingDistance).ToString () + " mt";
 			TX_CollectedWaypoint.text = CollectedWaypoints + "/" + CollectedWayPointsOlmasiGereken;
 			TX_RemainingDistance.text = Mathf.Round (Vector3.Distance (gameObject.transform.position, VarisObjesi.transform.position)) + " mt";
 		}
@@ -216,10 +210,8 @@ public class HelikopterSistem : MonoBehaviour
 
 		public virtual void DumenKontrol ()
 		{
-			bool flag = true;
-			string speedLevel = null;
 			if (Input.acceleration.y < 0f) {
-				if ((Input.acceleration.y > -0.45f) && (PowerStatus == flag) && (TorqueSpeed > 145f)) {
+				if ((Input.acceleration.y > -0.45f) && (PowerStatus == true) && (TorqueSpeed > 145f)) {
 					if (KontrolModum == 0) {
 					} else {
 						GetComponent < Rigidbody > ().AddForce (0f, 5000f, 0f);
@@ -228,18 +220,17 @@ public class HelikopterSistem : MonoBehaviour
 						GetComponent < Rigidbody > ().velocity = velocity;
 						if (Irtifa > 0.1f) {
 							gameObject.transform.localPosition += gameObject.transform.TransformDirection (Vector3.forward / IleriGidisHizi);
-							speedLevel = SpeedLevel;
-							if (speedLevel == "Low") {
+							if (SpeedLevel == "Low") {
 								Vector3 localPosition = gameObject.transform.localPosition;
 								localPosition.y += 0.015f;
 								gameObject.transform.localPosition = localPosition;
 								IleriGidisHizi = 15f;
-							} else if (speedLevel == "Mid") {
+							} else if (SpeedLevel == "Mid") {
 								Vector3 localPosition = gameObject.transform.localPosition;
 								localPosition.y += 0.02f;
 								gameObject.transform.localPosition = localPosition;
 								IleriGidisHizi = 7f;
-							} else if (speedLevel == "Max") {
+							} else if (SpeedLevel == "Max") {
 								Vector3 localPosition = gameObject.transform.localPosition;
 								localPosition.y += 0.06f;
 								gameObject.transform.localPosition = localPosition;
@@ -253,7 +244,7 @@ public class HelikopterSistem : MonoBehaviour
 						}
 					}
 				} else if (Input.acceleration.y < -0.45f) {
-					if ((Input.acceleration.y > -0.75f) && (PowerStatus == flag) && (TorqueSpeed > 145f)) {
+					if ((Input.acceleration.y > -0.75f) && (PowerStatus == true) && (TorqueSpeed > 145f)) {
 						if (KontrolModum == 0) {
 							Vector3 velocity = GetComponent < Rigidbody > ().velocity;
 							velocity.y = 0f;
@@ -302,35 +293,33 @@ public class HelikopterSistem : MonoBehaviour
 				}
 			}
 			if (Input.acceleration.y < -0.75f) {
-				if ((Input.acceleration.y > -0.99f) && (PowerStatus == flag) && (TorqueSpeed > 145f)) {
+				if ((Input.acceleration.y > -0.99f) && (PowerStatus == true) && (TorqueSpeed > 145f)) {
 					if (KontrolModum == 0) {
 						GetComponent < Rigidbody > ().AddForce (0f, 5000f, 0f);
 						if (Irtifa > 50f) {
-							speedLevel = SpeedLevel;
-							if (speedLevel == "Low") {
+							if (SpeedLevel == "Low") {
 								Vector3 velocity = GetComponent < Rigidbody > ().velocity;
 								velocity.y = 4f;
 								GetComponent < Rigidbody > ().velocity = velocity;
-							} else if (speedLevel == "Mid") {
+							} else if (SpeedLevel == "Mid") {
 								Vector3 velocity = GetComponent < Rigidbody > ().velocity;
 								velocity.y = 8f;
 								GetComponent < Rigidbody > ().velocity = velocity;
-							} else if (speedLevel == "Max") {
+							} else if (SpeedLevel == "Max") {
 								Vector3 velocity = GetComponent < Rigidbody > ().velocity;
 								velocity.y = 16f;
 								GetComponent < Rigidbody > ().velocity = velocity;
 							}
 						} else {
-							speedLevel = SpeedLevel;
-							if (speedLevel == "Low") {
+							if (SpeedLevel == "Low") {
 								Vector3 velocity = GetComponent < Rigidbody > ().velocity;
 								velocity.y = 1f;
 								GetComponent < Rigidbody > ().velocity = velocity;
-							} else if (speedLevel == "Mid") {
+							} else if (SpeedLevel == "Mid") {
 								Vector3 velocity = GetComponent < Rigidbody > ().velocity;
 								velocity.y = 2f;
 								GetComponent < Rigidbody > ().velocity = velocity;
-							} else if (speedLevel == "Max") {
+							} else if (SpeedLevel == "Max") {
 								Vector3 velocity = GetComponent < Rigidbody > ().velocity;
 								velocity.y = 4f;
 								GetComponent < Rigidbody > ().velocity = velocity;
@@ -360,9 +349,8 @@ public class HelikopterSistem : MonoBehaviour
 
 		public virtual void RotaKontrol ()
 		{
-			bool flag = true;
 			if (Input.acceleration.x > -0.1f) {
-				if ((Input.acceleration.x < 0.1f) && (MainEnginePower == flag) && (TorqueEnginePower == flag) && (Irtifa > 0.1f) && (TorqueSpeed > 145f)) {
+				if ((Input.acceleration.x < 0.1f) && (MainEnginePower == true) && (TorqueEnginePower == true) && (Irtifa > 0.1f) && (TorqueSpeed > 145f)) {
 					if (KontrolModum == 0) {
 						if (gameObject.transform.localEulerAngles.z > 0f) {
 							if (gameObject.transform.localEulerAngles.z < 120f) {
@@ -397,7 +385,7 @@ public class HelikopterSistem : MonoBehaviour
 				}
 			}
 			if (Input.acceleration.x < -0.1f) {
-				if ((MainEnginePower == flag) && (TorqueEnginePower == flag) && (Irtifa > 0.1f) && (TorqueSpeed > 145f)) {
+				if ((MainEnginePower == true) && (TorqueEnginePower == true) && (Irtifa > 0.1f) && (TorqueSpeed > 145f)) {
 					if (KontrolModum == 0) {
 						Vector3 localEulerAngles = gameObject.transform.localEulerAngles;
 						localEulerAngles.y -= 0.2f;
@@ -419,7 +407,7 @@ public class HelikopterSistem : MonoBehaviour
 				}
 			}
 			if (Input.acceleration.x > 0.1f) {
-				if ((MainEnginePower == flag) && (TorqueEnginePower == flag) && (Irtifa > 0.1f) && (TorqueSpeed > 145f)) {
+				if ((MainEnginePower == true) && (TorqueEnginePower == true) && (Irtifa > 0.1f) && (TorqueSpeed > 145f)) {
 					if (KontrolModum == 0) {
 						Vector3 localEulerAngles = gameObject.transform.localEulerAngles;
 						localEulerAngles.y += 0.2f;

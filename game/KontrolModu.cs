@@ -18,19 +18,17 @@ public class KontrolModu : MonoBehaviour
 		var kimlik = NesneKimligi;
 		if (kimlik == "KontrolModu0")
 		{
-			float num = 0.2368784f;
-			var vec = KontrolCursor.transform.position;
-			vec.y = num;
-			KontrolCursor.transform.position = vec;
+			var konum = KontrolCursor.transform.position;
+			konum.y = 0.2368784f;
+			KontrolCursor.transform.position = konum;
 			HelikopterSistem.KontrolModum = 0;
 		}
 		else if (kimlik == "KontrolModu1")
 		{
 			HelikopterSistem.KontrolModum = 1;
-			float num2 = 0.1058108f;
-			var vec2 = KontrolCursor.transform.position;
-			vec2.y = num2;
-			KontrolCursor.transform.position = vec2;
+			var konum = KontrolCursor.transform.position;
+			konum.y = 0.1058108f;
+			KontrolCursor.transform.position = konum;
 		}
 		HelikopterModel.SendMessage("VitesSesiCal");
 	}
