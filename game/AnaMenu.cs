@@ -157,7 +157,6 @@ public class AnaMenu : MonoBehaviour {
 	}
 }
     public IEnumerator OnMouseDown () {
-		bool trueFalse =true;
         switch (NesneKimligi) {
 			
 		case "YOK":
@@ -259,7 +258,7 @@ public class AnaMenu : MonoBehaviour {
 				Menu2_747.enabled=false;
 				Menu2_A380.enabled=false;
 				Menu2_Crj1000.enabled=false;
-				if (AboutDlg.enabled==trueFalse) {AboutDlg.enabled=false;}
+				if (AboutDlg.enabled==true) {AboutDlg.enabled=false;}
 				else {AboutDlg.enabled=true;}
 			break;
 		case "BnHelp":

@@ -39,9 +39,7 @@ public class KameraGecisleri : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		var kimlik = NesneKimligi;
-
-		switch (kimlik)
+		switch (NesneKimligi)
 		{
 			case "KameraSimgeButonu":
 				KameraKontrol.DokunmaKilidi = true;
@@ -81,18 +79,15 @@ public class KameraGecisleri : MonoBehaviour
 			case "KameraKokpitButonu":
 				TumKameralariKapat();
 				KameraCockpit.enabled = true;
-				int num = 19;
-				var vec = KameraCockpit.transform.localEulerAngles;
-				vec.x = num;
-				KameraCockpit.transform.localEulerAngles = vec;
-				int num2 = 0;
-				var vec2 = KameraCockpit.transform.localEulerAngles;
-				vec2.y = num2;
-				KameraCockpit.transform.localEulerAngles = vec2;
-				int num3 = 0;
-				var vec3 = KameraCockpit.transform.localEulerAngles;
-				vec3.z = num3;
-				KameraCockpit.transform.localEulerAngles = vec3;
+				var kameraAcisi = KameraCockpit.transform.localEulerAngles;
+				kameraAcisi.x = 19;
+				KameraCockpit.transform.localEulerAngles = kameraAcisi;
+				kameraAcisi = KameraCockpit.transform.localEulerAngles;
+				kameraAcisi.y = 0;
+				KameraCockpit.transform.localEulerAngles = kameraAcisi;
+				kameraAcisi = KameraCockpit.transform.localEulerAngles;
+				kameraAcisi.z = 0;
+				KameraCockpit.transform.localEulerAngles = kameraAcisi;
 				KameraDialoguKapat();
 				break;
 			case "KameraGenelButonu":
@@ -144,14 +139,12 @@ public class KameraGecisleri : MonoBehaviour
 		if (NesneKimligi == "KameraGenelButonu")
 		{
 			PinchZoom();
-			int num = 45;
-			var vec = FokusKubu.transform.localEulerAngles;
-			vec.x = num;
-			FokusKubu.transform.localEulerAngles = vec;
-			float num2 = 4.5f;
-			var vec2 = FokusKubu.transform.localEulerAngles;
-			vec2.z = num2;
-			FokusKubu.transform.localEulerAngles = vec2;
+			var kupAcisi = FokusKubu.transform.localEulerAngles;
+			kupAcisi.x = 45;
+			FokusKubu.transform.localEulerAngles = kupAcisi;
+			kupAcisi = FokusKubu.transform.localEulerAngles;
+			kupAcisi.z = 4.5f;
+			FokusKubu.transform.localEulerAngles = kupAcisi;
 		}
 	}
 
@@ -159,16 +152,16 @@ public class KameraGecisleri : MonoBehaviour
 	{
 		if (Input.touchCount == 2 && KameraMain.enabled)
 		{
-			var touch = Input.GetTouch(0);
-			var touch2 = Input.GetTouch(1);
-			var vector = touch.position - touch.deltaPosition;
-			var vector2 = touch2.position - touch2.deltaPosition;
-			float magnitude = (vector - vector2).magnitude;
-			float magnitude2 = (touch.position - touch2.position).magnitude;
-			float num3 = magnitude - magnitude2;
+			var dokunma1 = Input.GetTouch(0);
+			var dokunma2 = Input.GetTouch(1);
+			var oncekiKonum1 = dokunma1.position - dokunma1.deltaPosition;
+			var oncekiKonum2 = dokunma2.position - dokunma2.deltaPosition;
+			float oncekiMesafe = (oncekiKonum1 - oncekiKonum2).magnitude;
+			float simdikiMesafe = (dokunma1.position - dokunma2.position).magnitude;
+			float mesafeFarki = oncekiMesafe - simdikiMesafe;
 			if (KameraMain.enabled)
 			{
-				KameraMain.fieldOfView = KameraMain.fieldOfView + num3 * perspectiveZoomSpeed;
+				KameraMain.fieldOfView = KameraMain.fieldOfView + mesafeFarki * perspectiveZoomSpeed;
 				KameraMain.fieldOfView = Mathf.Clamp(KameraMain.fieldOfView, ZoomMin, ZoomMax);
 			}
 		}

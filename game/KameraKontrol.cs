@@ -80,8 +80,8 @@ public class KameraKontrol : MonoBehaviour
 			ParmakHareketEderken = touch.position - ParmakPozisyonu;
 			ParmakSonPozisyonu = ParmakPozisyonu;
 			ParmakPozisyonu = touch.position;
-			HareketYonuX = ParmakHareketEderken.x / (float)Screen.width;
-			HareketYonuY = ParmakHareketEderken.y / (float)Screen.height;
+			HareketYonuX = ParmakHareketEderken.x / Screen.width;
+			HareketYonuY = ParmakHareketEderken.y / Screen.height;
 			Vector3 duzAci = transform.localEulerAngles;
 			duzAci.z = 0f;
 			transform.localEulerAngles = duzAci;

@@ -27,21 +27,18 @@ public class KameraParmakDonderArac : MonoBehaviour
 
     public virtual void Update()
     {
-        bool etkin = true;
         try
         {
-            if (DisKamera.enabled == etkin)
+            if (DisKamera.enabled == true)
             {
                 if (Input.GetTouch(0).position.y <= EkranDikey)
                 {
                     DokunmaSistemi();
-                    int sifirAci = 0;
                     Vector3 kameraAcisi = DisKamera.transform.eulerAngles;
-                    kameraAcisi.z = (float)sifirAci;
+                    kameraAcisi.z = 0;
                     DisKamera.transform.eulerAngles = kameraAcisi;
-                    int egimAcisi = 16;
                     Vector3 yeniAci = DisKamera.transform.eulerAngles;
-                    yeniAci.x = (float)egimAcisi;
+                    yeniAci.x = 16;
                     DisKamera.transform.eulerAngles = yeniAci;
                 }
             }
@@ -70,24 +67,22 @@ public class KameraParmakDonderArac : MonoBehaviour
                 ParmakHareketEderken = dokunma.position - ParmakPozisyonu;
                 ParmakSonPozisyonu = ParmakPozisyonu;
                 ParmakPozisyonu = dokunma.position;
-                HareketYonuX = ParmakHareketEderken.x / (float)Screen.width;
-                HareketYonuY = ParmakHareketEderken.y / (float)Screen.height;
+                HareketYonuX = ParmakHareketEderken.x / Screen.width;
+                HareketYonuY = ParmakHareketEderken.y / Screen.height;
                 if (Mathf.Abs(ParmakHareketEderken.x) > Mathf.Abs(ParmakHareketEderken.y))
                 {
                     if (HareketYonuX > 0)
                     {
-                        float sagY = transform.eulerAngles.y + 5f;
                         Vector3 sagAci = transform.eulerAngles;
-                        sagAci.y = sagY;
+                        sagAci.y = transform.eulerAngles.y + 5f;
                         transform.eulerAngles = sagAci;
                         HareketYonuX = 0;
                         HareketYonuY = 0;
                     }
                     else
                     {
-                        float solY = transform.eulerAngles.y - 5f;
                         Vector3 solAci = transform.eulerAngles;
-                        solAci.y = solY;
+                        solAci.y = transform.eulerAngles.y - 5f;
                         transform.eulerAngles = solAci;
                         HareketYonuX = 0;
                         HareketYonuY = 0;

@@ -28,8 +28,7 @@ public class KameraSistemiArac : MonoBehaviour
 
     public virtual void PinchZoom()
     {
-        bool etkin = true;
-        if ((Input.touchCount == 2) && (Kamera_Genel.enabled == etkin))
+        if ((Input.touchCount == 2) && (Kamera_Genel.enabled == true))
         {
             Touch ilkDokunma = Input.GetTouch(0);
             Touch ikinciDokunma = Input.GetTouch(1);
@@ -38,7 +37,7 @@ public class KameraSistemiArac : MonoBehaviour
             float oncekiMesafe = (ilkOnceki - ikinciOnceki).magnitude;
             float simdikiMesafe = (ilkDokunma.position - ikinciDokunma.position).magnitude;
             float mesafeFarki = oncekiMesafe - simdikiMesafe;
-            if (Kamera_Genel.enabled == etkin)
+            if (Kamera_Genel.enabled == true)
             {
                 Kamera_Genel.fieldOfView += mesafeFarki * perspectiveZoomSpeed;
                 Kamera_Genel.fieldOfView = Mathf.Clamp(Kamera_Genel.fieldOfView, 30f, 100f);

@@ -101,11 +101,10 @@ public class Level01_Ozel : MonoBehaviour
         }
         if (NesneKimligi == "Konteynir")
         {
-            int rastgele = (int)Mathf.Round((float)UnityEngine.Random.Range(1, 4));
-            int secilen = rastgele;
-            if (secilen == 1) { audio.PlayOneShot(Carpisma01); }
-            else if (secilen == 2) { audio.PlayOneShot(Carpisma02); }
-            else if (secilen == 3) { audio.PlayOneShot(Carpisma03); }
+            int rastgele = (int)Mathf.Round(UnityEngine.Random.Range(1, 4));
+            if (rastgele == 1) { audio.PlayOneShot(Carpisma01); }
+            else if (rastgele == 2) { audio.PlayOneShot(Carpisma02); }
+            else if (rastgele == 3) { audio.PlayOneShot(Carpisma03); }
 
         }
     }

@@ -27,14 +27,14 @@ public class WheelAlignment_Script : MonoBehaviour
         {
             transform.position = tekerMerkezi - (CorrespondingCollider.transform.up * CorrespondingCollider.suspensionDistance);
         }
-        transform.rotation = CorrespondingCollider.transform.rotation * Quaternion.Euler(RotationValue, CorrespondingCollider.steerAngle, (float)0);
+        transform.rotation = CorrespondingCollider.transform.rotation * Quaternion.Euler(RotationValue, CorrespondingCollider.steerAngle, 0);
         RotationValue = RotationValue + CorrespondingCollider.rpm * 6 * Time.deltaTime;
         WheelHit zeminTemasi;
         zeminTemasi = new WheelHit();
         CorrespondingCollider.GetGroundHit(out zeminTemasi);
         if (!(Mathf.Abs(zeminTemasi.sidewaysSlip) <= 1.5F))
         {
-            if ((UnityEngine.Object)SlipPrefab)
+            if (SlipPrefab)
             {
                 UnityEngine.Object.Instantiate(SlipPrefab, zeminTemasi.point, Quaternion.identity);
             }
