@@ -270,12 +270,13 @@ public class TowerTests : FlightGame
     public void J35_TrafficAbove2000mWhenAirTrafficIsOn(int altitude, int traffic, bool seen)
     {
         AnaMenu.HavaTrafigi = traffic;
-        UnityEngine.Random.seed = 3;
         Fly();
         Ready("SolMotor3d", "SagMotor3d");
         Do("click FLY");
         Cruise(-660, altitude, 0);
-        Do("wait 31");
+        Do("wait 29");
+        UnityEngine.Random.seed = 3;
+        Do("wait 2");
         GameObject[] clones = Engine.Objects.Where(o => o.GetComponent<KlonUcak>() != null).ToArray();
         Assert.Equal(seen ? 1 : 0, clones.Length);
         AnaMenu.HavaTrafigi = 1;
